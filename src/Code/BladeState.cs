@@ -1,0 +1,10 @@
+public enum BladeState
+{
+    NOP,
+    Wait,
+    Controlled,
+    Locked,
+    Hit,
+    Auto,
+    Max
+}

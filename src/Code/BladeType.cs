@@ -1,0 +1,9 @@
+public enum BladeType
+{
+    Base,
+    Guillotine,
+    Pin,
+    Sword,
+    Bit,
+    Max
+}

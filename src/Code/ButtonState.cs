@@ -1,0 +1,6 @@
+enum ButtonState
+{
+    Wait,
+    High,
+    Hide
+}

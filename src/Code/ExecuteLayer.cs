@@ -1,0 +1,7 @@
+public enum ExecuteLayer
+{
+    Layer0,
+    Layer1,
+    Layer2,
+    LayerMax
+}

@@ -1,0 +1,7 @@
+enum FB_State
+{
+    Invalid,
+    Inactive,
+    Active,
+    Done
+}

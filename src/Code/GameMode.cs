@@ -1,0 +1,15 @@
+public enum GameMode
+{
+    NOP,
+    TittleScreen,
+    Play,
+    StartMenu,
+    PauseMenu
+}
+
+public enum GameModePhase
+{
+    Init,
+    Work,
+    Close
+}

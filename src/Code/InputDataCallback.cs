@@ -1,0 +1,4 @@
+public interface InputDataCallback
+{
+    void inputDone(InputData aInputData);
+}

@@ -1,0 +1,22 @@
+public enum SFX
+{
+    Pain1,
+    Pain2,
+    Cheer1,
+    Cheer2,
+    Huss,
+    Laf,
+    Squish,
+    Katt,
+    Ready,
+    Down,
+    Move,
+    Slide,
+    Title,
+    On,
+    Menu,
+    SpinStart,
+    Spin,
+    SpinStop,
+    Max
+}

@@ -1,0 +1,6 @@
+public enum TouchEvent
+{
+    Begin = 1,
+    Move,
+    Cancel
+}

@@ -1,0 +1,110 @@
+using UnityEngine;
+public class Creator_Cross4 : StageCreator
+{
+	public Creator_Cross4()
+	{
+	}
+
+	public override string getName()
+	{
+		return "Cross 4";
+	}
+
+	public override void createStage()
+	{
+		int[] array = new int[]
+		{
+			1,
+			1,
+			0,
+			101,
+			19,
+			0,
+			1,
+			1,
+			0,
+			102,
+			23,
+			101,
+			1,
+			1,
+			0,
+			103,
+			23,
+			101,
+			1,
+			1,
+			0,
+			104,
+			23,
+			101,
+			101,
+			13,
+			0,
+			101,
+			19,
+			0
+		};
+		RouteManager.mRouteManager.loadRuleTableL(5, array);
+		float num = 240f;
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f - num, (float)Game.mScreenY * 0.488f - num));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f - num, (float)Game.mScreenY * 0.488f + num));
+		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f + num, (float)Game.mScreenY * 0.488f - num));
+		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f + num, (float)Game.mScreenY * 0.488f + num));
+		BladeDesc bladeDesc = new BladeDesc();
+		if (bladeDesc != null)
+		{
+			bladeDesc.mScale = 0.5f;
+			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mRot1 = 3.14159274f;
+			bladeDesc.mRot0 = 4.18879032f;
+			bladeDesc.mLayer = RenderLayer.Layer3;
+			bladeDesc.mMoveBackTime = 0.6f;
+			bladeDesc.mLockTime = 0.1f;
+			bladeDesc.mAuto = true;
+			BladeGame.mBladeGame.createBlade(103, BladeType.Base, bladeDesc);
+		}
+		bladeDesc = new BladeDesc();
+		if (bladeDesc != null)
+		{
+			bladeDesc.mScale = 0.5f;
+			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mRot1 = 1.57079637f;
+			bladeDesc.mRot0 = 2.6179938f;
+			bladeDesc.mLayer = RenderLayer.Layer4;
+			bladeDesc.mMoveBackTime = 0.6f;
+			bladeDesc.mLockTime = 0.1f;
+			bladeDesc.mAuto = true;
+			BladeGame.mBladeGame.createBlade(104, BladeType.Base, bladeDesc);
+		}
+		bladeDesc = new BladeDesc();
+		if (bladeDesc != null)
+		{
+			bladeDesc.mScale = 0.5f;
+			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mRot1 = 4.712389f;
+			bladeDesc.mRot0 = 5.7595863f;
+			bladeDesc.mLayer = RenderLayer.Layer2;
+			bladeDesc.mMoveBackTime = 0.6f;
+			bladeDesc.mLockTime = 0.1f;
+			bladeDesc.mAuto = true;
+			BladeGame.mBladeGame.createBlade(102, BladeType.Base, bladeDesc);
+		}
+		bladeDesc = new BladeDesc();
+		if (bladeDesc != null)
+		{
+			bladeDesc.mScale = 0.5f;
+			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mRot1 = 0f;
+			bladeDesc.mRot0 = 1.04719758f;
+			bladeDesc.mLayer = RenderLayer.Layer1;
+			bladeDesc.mMoveBackTime = 0.6f;
+			bladeDesc.mLockTime = 0.1f;
+			BladeGame.mBladeGame.createBlade(101, BladeType.Base, bladeDesc);
+		}
+	}
+}

@@ -1,0 +1,104 @@
+using UnityEngine;
+public class Creator_NineB : StageCreator
+{
+	public Creator_NineB()
+	{
+	}
+
+	public override string getName()
+	{
+		return "Nine B";
+	}
+
+	public override void createStage()
+	{
+		int[] array = new int[]
+		{
+			1,
+			1,
+			0,
+			108,
+			18,
+			0,
+			108,
+			13,
+			0,
+			108,
+			19,
+			0
+		};
+		RouteManager.mRouteManager.loadRuleTableL(2, array);
+		float num = (float)Game.mScreenX * 0.247f;
+		float num2 = 60f;
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f + num, (float)Game.mScreenY / 2f + num));
+		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f + num));
+		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f - num, (float)Game.mScreenY / 2f + num));
+		new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f + num, (float)Game.mScreenY / 2f - num));
+		new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f - num));
+		new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f - num, (float)Game.mScreenY / 2f - num));
+		new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f + num, (float)Game.mScreenY / 2f));
+		new FinalButton(18, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f - num, (float)Game.mScreenY / 2f));
+		BladeDesc bladeDesc = new BladeDesc();
+		int[] array2 = new int[]
+		{
+			4,
+			7,
+			5
+		};
+		int[] array3 = new int[]
+		{
+			2,
+			6,
+			3
+		};
+		for (int i = 0; i < 3; i++)
+		{
+			bladeDesc = new BladeDesc();
+			if (bladeDesc != null)
+			{
+				bladeDesc.mScale = 1f;
+				bladeDesc.mPos0.@set(num2 + (float)Game.mScreenX / 2f + num * (float)(i - 1), (float)Game.mScreenY + (float)Game.mScreenY * 0.098f);
+				bladeDesc.mPos1.@set(num2 + (float)Game.mScreenX / 2f + num * (float)(i - 1), (float)Game.mScreenY + (float)Game.mScreenY * 0.879f);
+				bladeDesc.mRot0 = 0f;
+				bladeDesc.mRot1 = 0f;
+				bladeDesc.mLayer = (RenderLayer)array2[i];
+				bladeDesc.mMoveBackTime = 1.1f;
+				bladeDesc.mLockTime = 0.1f;
+				BladeGame.mBladeGame.createBlade(100 + array2[i], BladeType.Sword, bladeDesc);
+			}
+		}
+		for (int i = 0; i < 3; i++)
+		{
+			bladeDesc = new BladeDesc();
+			if (bladeDesc != null)
+			{
+				bladeDesc.mScale = 1f;
+				bladeDesc.mPos0.@set(-(float)Game.mScreenX * 0.391f, (float)Game.mScreenY / 2f + num * (float)(i - 1));
+				bladeDesc.mPos1.@set(-(float)Game.mScreenX * 1.823f, (float)Game.mScreenY / 2f + num * (float)(i - 1));
+				bladeDesc.mRot0 = -1.57079637f;
+				bladeDesc.mRot1 = -1.57079637f;
+				bladeDesc.mLayer = (RenderLayer)array3[i];
+				bladeDesc.mMoveBackTime = 1.4f;
+				bladeDesc.mLockTime = 0.8f;
+				BladeGame.mBladeGame.createBlade(100 + array3[i], BladeType.Sword, bladeDesc);
+			}
+		}
+		bladeDesc = new BladeDesc();
+		if (bladeDesc != null)
+		{
+			bladeDesc.mScale = 1f;
+			bladeDesc.mPos0.@set((float)Game.mScreenX * 1.562f, (float)Game.mScreenY * 0.488f);
+			bladeDesc.mPos1.@set((float)Game.mScreenX * 2.865f, (float)Game.mScreenY * 0.488f);
+			bladeDesc.mRot0 = -1.57079637f;
+			bladeDesc.mRot1 = -1.57079637f;
+			bladeDesc.mLayer = RenderLayer.Layer8;
+			bladeDesc.mLockTime = 0f;
+			bladeDesc.mLocked = 9999999f;
+			bladeDesc.mAuto = true;
+			bladeDesc.mSilent = true;
+			bladeDesc.mMoveBackTime = 14f;
+			BladeGame.mBladeGame.createBlade(108, BladeType.Guillotine, bladeDesc);
+		}
+	}
+}
