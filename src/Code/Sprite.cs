@@ -34,6 +34,38 @@ public class Sprite
     FrameData[] mFrameData;
     int mActFrame;
 
+    public void loadSprite(string aName, int aMode)
+    {
+        Texture2D tTexture = (Texture2D)Resources.Load(aName, typeof(Texture2D));
+        mMaterial = new Material(Shader.Find(aMode == 0 ? "Unlit/Transparent" : "Unlit/Texture"));
+        mMaterial.mainTexture = tTexture;
+
+        mFullWidth = (tTexture != null) ? tTexture.width : 0;
+        mFullHeight = (tTexture != null) ? tTexture.height : 0;
+        mWidth = mFullWidth;
+        mHeight = mFullHeight;
+
+        mVertices = new Vector3[4];
+        mUV = new Vector2[] { new Vector2(0, 1), new Vector2(1, 1), new Vector2(0, 0), new Vector2(1, 0) };
+        mTriangles = new int[] { 0, 1, 2, 2, 1, 3 };
+        mNormals = new Vector3[4];
+        mColors = new Color[4];
+        for (int i = 0; i < 4; i++)
+        {
+            mNormals[i] = -Vector3.forward;
+            mColors[i] = Color.white;
+        }
+
+        mMesh = new Mesh();
+        mMesh.vertices = mVertices;
+        mMesh.uv = mUV;
+        mMesh.triangles = mTriangles;
+        mMesh.normals = mNormals;
+        mMesh.colors = mColors;
+        setRotation(0);
+        setOffsetCenter();
+    }
+
     public void render(VectF aPos)
     {
         Vector3 tPos = new Vector3();

@@ -50,7 +50,7 @@ public class UniFont
 
     private bool mOK;
     private string  mFontSpriteName;
-    private LSprite     mSprite;
+    private Sprite     mSprite;
     private int     mCharCount;
     private int     mCharBase;
     private int     mLineHeight;
@@ -73,7 +73,7 @@ public class UniFont
 
         if (parseFontDescXML(aFontInfoName))
         {
-            mSprite = new LSprite();
+            mSprite = new Sprite();
             if (mSprite != null)
             {
                 mSprite.loadSprite(aFontGfxName, 0);
@@ -299,7 +299,7 @@ public class UniFont
 
                 if (aPos.mY > tMaxY)
                 {
-                    tNC = 0;
+                    break;
                 }
             }
             else

@@ -103,6 +103,10 @@ public class StageCreator
         return mRoot.Count;
     }
     
+    public static string getStageName(int aNdx) {
+        return mRoot[aNdx].getName();
+    }
+    
     public static void createStage(string aName) {
         foreach(StageCreator lCreator in mRoot)
         {

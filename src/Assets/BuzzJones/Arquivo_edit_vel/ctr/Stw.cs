@@ -287,7 +287,7 @@ public class Base
 
 	public static void executeLayers()
 	{
-		for (int i = 0; i < (int)ExecuteLayer.MaxLayer; i++)
+		for (int i = 0; i < (int)ExecuteLayer.LayerMax; i++)
 		{
 			for (int a = 0; a < mRoot.Count; a++)
 			{
@@ -496,7 +496,7 @@ public class RouteManager
 				/* Remember Sender */
 				mSender = mRouteTable[i].mIn;
 
-				if (aControlData.mEvent == (int)ControlEvent.C_COMPARE)
+				if (aControlData.mEvent == (int)ControlEvent.CHANGEDTO)
 				{
 					if (mRouteTable[i].mIn.mValue == aControlData.mValue)
 					{
@@ -1037,10 +1037,10 @@ public class Sfx
 
 		mAudioSource = new UnityEngine.AudioSource[18];
 
-		for (int i = 0; i < (int)SFX.MAX_SFX; i++)
+		for (int i = 0; i < (int)SFX.Max; i++)
 		{
 			mAudioSource[i] = (UnityEngine.AudioSource)mGameObject.AddComponent(typeof(UnityEngine.AudioSource));
-			if ((i == (int)SFX.Sliding) || (i == (int)SFX.Title) || (i == (int)SFX.Spinloop))
+			if ((i == (int)SFX.Slide) || (i == (int)SFX.Title) || (i == (int)SFX.Spin))
 			{
 				mAudioSource[i].loop = true;
 			}

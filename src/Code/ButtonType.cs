@@ -1,0 +1,5 @@
+public enum ButtonType
+{
+    Single = 1,
+    Double
+}
