@@ -1,5 +1,6 @@
 // Drives the game as examples/Host does, with its own PlayerPrefs file, and reads what it printed.
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -27,6 +28,15 @@ public class Driver
         Host.start();
     }
 
+    // The program started again, reading its saved file from disk
+    public void restart()
+    {
+        string tCopy = mPrefs + "-again";
+        File.Copy(mPrefs, tCopy, true);
+        mPrefs = tCopy;
+        start();
+    }
+
     public void run(params string[] aLines)
     {
         foreach (string tLine in aLines)
@@ -52,12 +62,24 @@ public class Driver
     public List<string> frame()
     {
         run("show", "frames 1");
-        return output().Where(l => l.Contains("] draw ")).Select(l => l.Substring(l.IndexOf("] ") + 2)).ToList();
+        List<string> tLines = output();
+        foreach (string tLine in tLines.Where(l => !l.Contains("] draw ")))
+        {
+            mOut.WriteLine(tLine);
+        }
+        return tLines.Where(l => l.Contains("] draw ")).Select(l => l.Substring(l.IndexOf("] ") + 2)).ToList();
     }
 
     public static bool drawn(List<string> aDraws, string aStart)
     {
         return aDraws.Any(d => d.StartsWith("draw " + aStart));
+    }
+
+    // Where the first draw of that texture stands, in game units
+    public static float[] at(List<string> aDraws, string aTexture)
+    {
+        string[] tAt = aDraws.First(d => d.StartsWith("draw " + aTexture + " ")).Split(' ')[3].Split(',');
+        return new[] { float.Parse(tAt[0], CultureInfo.InvariantCulture), -float.Parse(tAt[1], CultureInfo.InvariantCulture) };
     }
 
     // Level n as the level select asks for it
@@ -70,7 +92,7 @@ public class Driver
 
     public void tap(float aX, float aY)
     {
-        run("down 9 " + aX + " " + aY, "frames 1", "up 9", "frames 1");
+        run("down 9 " + aX + " " + aY, "frames 1", "up 9", "frames 2");
     }
 
     public void hold(int aFinger, float aX, float aY, int aFrames)
