@@ -32,7 +32,10 @@ public class Driver
     public void restart()
     {
         string tCopy = mPrefs + "-again";
-        File.Copy(mPrefs, tCopy, true);
+        if (File.Exists(mPrefs))
+        {
+            File.Copy(mPrefs, tCopy, true);
+        }
         mPrefs = tCopy;
         start();
     }
