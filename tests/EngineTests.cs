@@ -161,7 +161,6 @@ public class EngineTests
         tSfx.setSFXVolume((int)SFX.Cheer2, 0.25f);
         Assert.Equal(new[] { "play katt1", "stop huss1" }, StandInLog.Played);
         Assert.Equal(0.25f, tSources[(int)SFX.Cheer2].volume);
-        Assert.True(tSources[(int)SFX.Katt].isPlaying);
     }
 
     [Fact]

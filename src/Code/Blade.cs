@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class Blade : Base
 {
-    BladeType mType;
     Sprite mSprite;
     BladeState mState;
 
@@ -44,7 +43,6 @@ public class Blade : Base
     public Blade(ushort aId, BladeType aType, BladeDesc aDesc)
         : base(aId, ExecuteLayer.Layer1, aDesc.mLayer)
     {
-        mType = aType;
         mPos0 = new VectF(aDesc.mPos0);
         mPos1 = new VectF(aDesc.mPos1);
         mRot0 = aDesc.mRot0;
@@ -76,11 +74,6 @@ public class Blade : Base
     public RenderLayer getLayer()
     {
         return mLayer;
-    }
-
-    public float getT()
-    {
-        return mT;
     }
 
     public bool canGrab()

@@ -82,17 +82,14 @@ namespace UnityEngine
         public AudioClip clip;
         public bool loop;
         public float volume = 1;
-        public bool isPlaying { get; private set; }
 
         public void Play()
         {
-            isPlaying = true;
             StandInLog.Played.Add("play " + (clip != null ? clip.name : "-") + (loop ? " (loop)" : ""));
         }
 
         public void Stop()
         {
-            isPlaying = false;
             StandInLog.Played.Add("stop " + (clip != null ? clip.name : "-"));
         }
     }

@@ -42,8 +42,8 @@ public class Creator_Ep1P_LinkedBlades : StageCreator
 		if( blade_desc != null ) 
 		{	
 			blade_desc.mScale = 0.6f;
-			blade_desc.mPos0.set(Game.mScreenX*0.5f, 1100f);
-			blade_desc.mPos1.set(Game.mScreenX*0.5f, 1300f);
+			blade_desc.mPos0.set(Game.mScreenX*0.5f, 1150f);
+			blade_desc.mPos1.set(Game.mScreenX*0.5f, 1550f);
 			blade_desc.mRot0 = 0.0f;
 			blade_desc.mRot1 = 0.0f;
 			blade_desc.mLayer = RenderLayer.Layer2;
