@@ -35,8 +35,7 @@ namespace UnityEngine
     {
         internal static Material mPass;
 
-        public Material(Shader aShader) { shader = aShader; }
-        public Shader shader;
+        public Material(Shader aShader) { }
         public Texture mainTexture;
         public Color color = Color.white;
 
