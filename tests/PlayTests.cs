@@ -118,6 +118,34 @@ public class PlayTests
     }
 
     [Fact]
+    public void UnlockSendsABladeLockedAtItsEndBack()
+    {
+        // doNotLock: 107 goes to its end at the start; locking 106 unlocks it, and a second later it goes to its end again
+        Driver tD = new Driver();
+        tD.open(48);
+        tD.run("frames 40");
+        Assert.Equal("384,1399.8", of(tD.frame(), "blade_guillotine", 3, 4));
+        tD.sounds();
+        tD.run("down 0 384 650", "frames 1", "move 0 384 150", "frames 1", "up 0", "frames 1");
+        Assert.Equal(new[] { "play katt1", "play move" }, tD.sounds());
+        tD.run("frames 30");
+        Assert.Equal("384,600.1", of(tD.frame(), "blade_guillotine", 3, 4));
+        tD.run("frames 60");
+        Assert.Equal("384,1399.8", of(tD.frame(), "blade_guillotine", 3, 4));
+
+        // Six Blades Clockwork: the first lock to run out (104, 2 s) releases every blade still locked (101, 6 s; 102, 8 s)
+        BladeGame.mBladeGame.startStage(27);
+        string tRest = of(tD.frame(), "blade_sword", 3, 1);
+        tD.sounds();
+        tD.run("down 0 622 879", "frames 1", "move 0 772 1069", "frames 1", "up 0", "frames 1");
+        tD.run("down 0 622 132", "frames 1", "move 0 772 -58", "frames 1", "up 0", "frames 1");
+        tD.run("down 0 143 132", "frames 1", "move 0 -7 -58", "frames 1", "up 0", "frames 1");
+        Assert.Equal(new[] { "play katt1", "play katt1", "play katt1" }, tD.sounds());
+        tD.run("frames 160");
+        Assert.Equal(tRest, of(tD.frame(), "blade_sword", 3, 1));
+    }
+
+    [Fact]
     public void HeldButtonsStartTurnReadyAndClearTheStage()
     {
         Driver tD = new Driver();
@@ -144,7 +172,7 @@ public class PlayTests
         // One Guillotine: a finger on the button under the held blade does nothing until the blade is open
         Driver tD = new Driver();
         tD.open(2);
-        tD.run("down 0 384 300", "frames 1", "move 0 384 250", "frames 1", "down 1 384 500", "frames 40");
+        tD.run("down 0 384 300", "frames 1", "move 0 384 270", "frames 1", "down 1 384 500", "frames 40");
         Assert.Empty(tD.sounds());
         tD.run("move 0 384 0", "frames 30");
         Assert.Equal(new[] { "play ready", "play cheer" }, tD.sounds().Take(2));
@@ -175,7 +203,7 @@ public class PlayTests
     {
         Driver tD = new Driver();
         tD.open(2);
-        tD.run("down 0 384 300", "frames 1", "move 0 384 0", "frames 1", "down 1 384 500", "frames 5", "up 0", "frames 20");
+        tD.run("down 0 384 300", "frames 1", "move 0 384 0", "frames 1", "down 1 600 400", "frames 5", "up 0", "frames 20");
         Assert.Equal(new[] { "play katt1", "play move", "play aaaa", "play squish" }, tD.sounds());
         // The cut blade stops where it cut; a second later the stage is built again
         string tCutAt = of(tD.frame(), "blade_guillotine", 3);

@@ -122,6 +122,11 @@ public class Blade : Base
                 {
                     unlock();
                 }
+                else if (mState == BladeState.Locked)
+                {
+                    // The lock ends at once, as when its time runs out: TRIGGER, then back
+                    mLockTimer = 0;
+                }
                 break;
             case ControlEvent.GOEND:
                 if ((mState == BladeState.Wait) || (mState == BladeState.Auto))
