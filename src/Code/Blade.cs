@@ -124,7 +124,8 @@ public class Blade : Base
                 }
                 else if (mState == BladeState.Locked)
                 {
-                    // The lock ends at once, as when its time runs out: TRIGGER, then back
+                    // The lock runs out in this blade's next execute (TRIGGER, then back); sent from here,
+                    // TRIGGER would change the event that the routes are still handing on
                     mLockTimer = 0;
                 }
                 break;
