@@ -29,10 +29,12 @@ public class EngineTests
     {
         Base.cleanup();
         new RouteManager();
-        RouteManager.mRouteManager.loadRuleTableL(5, new int[]
+        RouteManager.mRouteManager.loadRuleTableL(7, new int[]
         {
             1, 1, 0, 900, 3, 0,
             1, 2, 0, 900, 9, 0,
+            1, 3, 0, 20, 3, 2,
+            1, 7, 0, 20, 7, 0,
             20, 14, 2, 901, 12, 0,
             20, 4, 0, 901, 7, 0,
             50, 4, 0, 900, 4, 0,
@@ -62,6 +64,13 @@ public class EngineTests
         Assert.Equal(new[] { "HIT", "HIT", "KILL" }, tCounted.mGot);
         tCounter.receiveEvent(data(20, ControlEvent.DECREASE, 0));
         Assert.Equal(3, tCounted.mGot.Count);
+
+        // A killed counter no longer receives its routes' events, so it sends nothing either
+        RouteManager.mRouteManager.processEvent(data(1, ControlEvent.SET, 0));
+        Assert.Equal(4, tCounted.mGot.Count);
+        RouteManager.mRouteManager.processEvent(data(1, ControlEvent.KILL, 0));
+        RouteManager.mRouteManager.processEvent(data(1, ControlEvent.SET, 0));
+        Assert.Equal(4, tCounted.mGot.Count);
 
         // Timers: SET and ADD in seconds, X in 60ths of a second, ADDRND 0.1 s plus up to its value
         System.Func<bool> tTriggered = () => tSpy.mGot.Count > 2 && tSpy.mGot.Last() == "TRIGGER";
@@ -108,6 +117,13 @@ public class EngineTests
         tSprite.render(new VectF(10, 20));
         Assert.Equal("draw finalbutton at 10,-20 angle 0 size 100x100 offset 50,-50 uv 0.8-0.6 alpha 0.5", StandInLog.Drawn.Single());
 
+        // Scaling scales the offset once, however often the scale is set
+        tSprite.setScale(2, 2);
+        tSprite.setScale(2, 2);
+        StandInLog.Drawn.Clear();
+        tSprite.render(new VectF(10, 20));
+        Assert.Contains("size 200x200 offset 100,-100 ", StandInLog.Drawn.Single());
+
         Sprite tMissing = new Sprite();
         tMissing.loadSprite("no_such_art", 0);
         Assert.False(tMissing.isOk());
@@ -143,6 +159,11 @@ public class EngineTests
         tFont.write(new VectF(0, 0), new VectF(100, 40), "aaaa bbbb cccc", Align.Left, 1);
         Assert.Equal(8, StandInLog.Drawn.Count);
         Assert.Equal(new[] { "0", "-32" }, StandInLog.Drawn.Select(d => d.Split(' ')[3].Split(',')[1]).Distinct());
+
+        // A word wider than the box breaks at the box's edge and goes on on the next line
+        StandInLog.Drawn.Clear();
+        tFont.write(new VectF(0, 0), new VectF(100, 40), "aaaaaaaaaa", Align.Left, 1);
+        Assert.Equal(new float[] { 0, 16, 32, 48, 64, 80, 0, 16, 32, 48 }, xs("font_32"));
     }
 
     [Fact]

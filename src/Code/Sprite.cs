@@ -184,7 +184,7 @@ public class Sprite
     {
         mScaleX = aSX;
         mScaleY = aSY;
-        writeOffset(mOX * mScaleX, mOY * mScaleY);
+        writeOffset(mOX, mOY);
     }
 
     public void setAnimHorizontalTiled(int aTileX)
@@ -365,6 +365,6 @@ public class Sprite
 
     public void setAlpha(float aAlpha)
     {
-        colorize(mMaterial.color.r, mMaterial.color.g, mMaterial.color.b, aAlpha);
+        colorize(mColors[0].r, mColors[0].g, mColors[0].b, aAlpha);
     }
 }

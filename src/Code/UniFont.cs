@@ -367,6 +367,12 @@ public class UniFont
 
             if (tW >= aWidth)
             {
+                if (tAW == 0)
+                {
+                    // A word wider than the box: break it before the letter that doesn't fit
+                    tAW = tRetPos;
+                    tLW = tW - tL;
+                }
                 break;
             }
             tNPos = utf8SkipLetter(aString, tRetPos);

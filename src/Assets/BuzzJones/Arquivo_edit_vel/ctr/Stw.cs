@@ -289,11 +289,11 @@ public class Base
 	{
 		for (int i = 0; i < (int)ExecuteLayer.LayerMax; i++)
 		{
-			for (int a = 0; a < mRoot.Count; a++)
+			foreach (Base a in mRoot.ToArray())
 			{
-				if (mRoot[a].mExecuteLayer == (ExecuteLayer)i)
+				if ((a.mExecuteLayer == (ExecuteLayer)i) && mRoot.Contains(a))
 				{
-					mRoot[a].execute();
+					a.execute();
 				}
 			}
 		}
@@ -360,6 +360,10 @@ public class Base
 			if (ReferenceEquals(a, aPtr))
 			{
 				mRoot.Remove(a);
+				if (RouteManager.mRouteManager != null)
+				{
+					RouteManager.mRouteManager.unRegisterControlObject(a.getUId());
+				}
 				return;
 			}
 		}
@@ -684,7 +688,8 @@ public class Scroller : InputDataCallback
 		mCount = aCount;
 		mX0 = aX0;
 		mX1 = aX1;
-		mScrollSize = mSize = aSize;
+		mSize = aSize;
+		mScrollSize.set(aSize);
 		mY = aY;
 		mGapX = aGapX;
 		mBaseX = (mX0 + mX1) / 2 - mSize.mX / 2;
@@ -859,7 +864,7 @@ public class Scroller : InputDataCallback
 				mVX *= 0.9f;
 			}
 		}
-		mActNdx = (int)(0.5f + (Game.mScreenX / 2 - mBaseX) / (Game.mScreenY - 2 * mGapX));
+		mActNdx = (int)(0.5f + (Game.mScreenX / 2 - mBaseX) / (mSize.mX + mGapX));
 	}
 
 	public void render()
@@ -973,6 +978,7 @@ public class Scroller : InputDataCallback
 					}
 				}
 			}
+			mCount = mElements.Count;
 		}
 		mInsertAfterThis = null;
 		mInsertCount = 0;
