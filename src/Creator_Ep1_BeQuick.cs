@@ -18,12 +18,12 @@ public class Creator_Ep1_BeQuick : StageCreator
 50, 4, 0, 105, 27, 0, 11, 9, 0, 105, 27, 1
 		};
 		RouteManager.mRouteManager.loadRuleTableL(3, array);
-		StageTimer tStageTimer = new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer2 = new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		FinalButton tFinalButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.39f)));
-		FinalButton tFinalButton2 = new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.195f)));
-		FinalButton tFinalButton3 = new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.586f)));
-		StageTimer tStageTimer3 = new StageTimer(50, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.39f)));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.195f)));
+		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.586f)));
+		new StageTimer(50, ExecuteLayer.Layer0, RenderLayer.Layer0);
 		BladeDesc tDesc = new BladeDesc();
 		if (tDesc != null)
 		{

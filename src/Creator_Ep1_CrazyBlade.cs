@@ -51,18 +51,18 @@ public class Creator_Ep1_CrazyBlade : StageCreator
 		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - tOffset, (Game.mScreenY * 0.488f) + tMid));
 		new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + tOffset, (Game.mScreenY * 0.488f) + tMid));
 		new StageTimer(58, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer3 = new StageTimer(50, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer = new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter42 = new StageCounter(28, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter4 = new StageCounter(21, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer2 = new StageTimer(61, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter2 = new StageCounter(31, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer4 = new StageTimer(62, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter5 = new StageCounter(32, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer5 = new StageTimer(63, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter3 = new StageCounter(33, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer6 = new StageTimer(64, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter = new StageCounter(34, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(50, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(28, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(21, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(61, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(31, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(62, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(32, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(63, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(33, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(64, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(34, ExecuteLayer.Layer0, RenderLayer.Layer0);
 
 		tDesc = new BladeDesc();
 		if (tDesc != null)

@@ -23,7 +23,7 @@ public class Creator_Ep1_Hard2Open : StageCreator
 106, 13, 0, 106, 19, 0
 		};
 		RouteManager.mRouteManager.loadRuleTableL(7, array);
-		FinalButton tFinalButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
 		BladeDesc tDesc = new BladeDesc();
 		if (tDesc != null)
 		{

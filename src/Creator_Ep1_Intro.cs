@@ -18,7 +18,7 @@ public class Creator_Ep1_Intro : StageCreator
 		101, 17, 0, 103, 18, 0
 		};
 		RouteManager.mRouteManager.loadRuleTableL(3, array);
-		FinalButton tFinalButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
 		BladeDesc tDesc = new BladeDesc();
 		if (tDesc != null)
 		{

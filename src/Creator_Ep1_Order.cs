@@ -25,13 +25,13 @@ public class Creator_Ep1_Order : StageCreator
 53, 4, 0, 23, 5, 0, 23, 14, 1, 103, 27, 0, 23, 14, 2, 103, 27, 1, 23, 14, 2, 23, 3, 0
 		};
 		RouteManager.mRouteManager.loadRuleTableL(18, tRule);
-		FinalButton tFinalButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
-		StageTimer tStageTimer1 = new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter1 = new StageCounter(21, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer2 = new StageTimer(52, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter2 = new StageCounter(22, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageTimer tStageTimer3 = new StageTimer(53, ExecuteLayer.Layer0, RenderLayer.Layer0);
-		StageCounter tStageCounter3 = new StageCounter(23, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
+		new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(21, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(52, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(22, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageTimer(53, ExecuteLayer.Layer0, RenderLayer.Layer0);
+		new StageCounter(23, ExecuteLayer.Layer0, RenderLayer.Layer0);
 
 		BladeDesc tDesc = new BladeDesc();
 		if (tDesc != null)

@@ -27,15 +27,15 @@ public class Creator_Ep1_Propellers: StageCreator
 		RouteManager.mRouteManager.loadRuleTableL(8, array);
 
 		float tOffset = 200.0f;
-		FinalButton tFinalButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
-		FinalButton tFinalButton91 = new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - tOffset, (Game.mScreenY * 0.488f) - tOffset));
-		FinalButton tFinalButton2 = new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + tOffset, (Game.mScreenY * 0.488f) - tOffset));
-		FinalButton tFinalButton3 = new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - tOffset, (Game.mScreenY * 0.488f) + tOffset));
-		FinalButton tFinalButton4 = new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + tOffset, (Game.mScreenY * 0.488f) + tOffset));
-		FinalButton tFinalButton5 = new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - tOffset, (Game.mScreenY * 0.488f)));
-		FinalButton tFinalButton6 = new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + tOffset, (Game.mScreenY * 0.488f)));
-		FinalButton tFinalButton7 = new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f) - tOffset));
-		FinalButton tFinalButton8 = new FinalButton(18, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f) + tOffset));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - tOffset, (Game.mScreenY * 0.488f) - tOffset));
+		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + tOffset, (Game.mScreenY * 0.488f) - tOffset));
+		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - tOffset, (Game.mScreenY * 0.488f) + tOffset));
+		new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + tOffset, (Game.mScreenY * 0.488f) + tOffset));
+		new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - tOffset, (Game.mScreenY * 0.488f)));
+		new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + tOffset, (Game.mScreenY * 0.488f)));
+		new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f) - tOffset));
+		new FinalButton(18, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f) + tOffset));
 
 		float tListX = -120.0f;
 		float tListY = -120.0f;

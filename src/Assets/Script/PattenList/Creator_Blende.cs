@@ -15,7 +15,7 @@ public class Creator_Blende : StageCreator
 
     public override void createStage()
     {
-        var mapButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY / 2));
 
         float markButtonYMAX = Game.mScreenX * 0.846f;

@@ -21,7 +21,7 @@ public class Creator_Grid : StageCreator
         // 加载规则预置; 
         RouteManager.mRouteManager.loadRuleTableL(3, array);
 
-        var mapButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY * 0.479f));
 
         BladeDesc bd = new BladeDesc();

@@ -27,29 +27,29 @@ public class Creator_GridB : StageCreator
 
         float markSmellButtonX = Game.mScreenX / 7;
 
-        var mapButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
           new VectF(Game.mScreenX / 2, Game.mScreenY / 2 - Game.mScreenY * 0.198f));
 
-        var mapButton2 = new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY / 2 + Game.mScreenY * 0.146f));
 
 
-        var mapButton3 = new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(markSmellButtonX, markSmellButtonX));
 
-        var mapButton4 = new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(markSmellButtonX, Game.mScreenY / 2));
 
-        var mapButton5 = new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(markSmellButtonX, Game.mScreenY - markSmellButtonX));
 
-        var mapButton6 = new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX - markSmellButtonX - Game.mScreenX * 0.125f, markSmellButtonX));
 
-        var mapButton7 = new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX - markSmellButtonX - Game.mScreenX * 0.031f, Game.mScreenY / 2));
 
-        var mapButton8 = new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX - markSmellButtonX - Game.mScreenX * 0.062f, Game.mScreenY - markSmellButtonX));
 
         float markSmellBladeButtonX = 240.00002f;

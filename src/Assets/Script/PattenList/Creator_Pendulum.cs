@@ -20,10 +20,10 @@ public class Creator_Pendulum : StageCreator
         // 加载规则预置; 
         RouteManager.mRouteManager.loadRuleTableL(2, array);
 
-        var mapButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY * 0.488f));
 
-        var mapButton2 = new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0,
            new VectF(Game.mScreenX / 2, Game.mScreenY * 0.732f));
 
 

@@ -15,22 +15,22 @@ public class Creator_XFour : StageCreator
 
     public override void createStage()
     {
-        var mapButton = new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY * 0.479f));
 
         float mapButtonD = 11.1f * Game.mScreenX / 40;
         float mapButtonH = 11.1f * Game.mScreenY / 40;
 
-        var mapButtongup = new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2 - mapButtonD, Game.mScreenY / 2 - mapButtonH));
 
-        var mapButtongdown = new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2 - mapButtonD, Game.mScreenY / 2 + mapButtonH));
 
-        var mapButtonbup = new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2 + mapButtonD, Game.mScreenY / 2 - mapButtonH));
 
-        var mapButtonbdown = new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0,
+        new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2 + mapButtonD, Game.mScreenY / 2 + mapButtonH));
 
         float bladeButtonYMADX = Game.mScreenX * 0.612f;
