@@ -47,16 +47,16 @@ public class Creator_Cross4 : StageCreator
 		};
 		RouteManager.mRouteManager.loadRuleTableL(5, array);
 		float num = 240f;
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f - num, (float)Game.mScreenY * 0.488f - num));
-		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f - num, (float)Game.mScreenY * 0.488f + num));
-		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f + num, (float)Game.mScreenY * 0.488f - num));
-		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f + num, (float)Game.mScreenY * 0.488f + num));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - num, Game.mScreenY * 0.488f - num));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - num, Game.mScreenY * 0.488f + num));
+		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + num, Game.mScreenY * 0.488f - num));
+		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + num, Game.mScreenY * 0.488f + num));
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.5f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
 			bladeDesc.mRot1 = 3.14159274f;
 			bladeDesc.mRot0 = 4.18879032f;
 			bladeDesc.mLayer = RenderLayer.Layer3;
@@ -69,8 +69,8 @@ public class Creator_Cross4 : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.5f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
 			bladeDesc.mRot1 = 1.57079637f;
 			bladeDesc.mRot0 = 2.6179938f;
 			bladeDesc.mLayer = RenderLayer.Layer4;
@@ -83,8 +83,8 @@ public class Creator_Cross4 : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.5f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
 			bladeDesc.mRot1 = 4.712389f;
 			bladeDesc.mRot0 = 5.7595863f;
 			bladeDesc.mLayer = RenderLayer.Layer2;
@@ -97,8 +97,8 @@ public class Creator_Cross4 : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.5f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
 			bladeDesc.mRot1 = 0f;
 			bladeDesc.mRot0 = 1.04719758f;
 			bladeDesc.mLayer = RenderLayer.Layer1;

@@ -12,14 +12,14 @@ public class Creator_FiveBlades : StageCreator
 
 	public override void createStage()
 	{
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f, (float)Game.mScreenY * 0.254f));
-		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f, (float)Game.mScreenY - (float)Game.mScreenY * 0.391f));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, Game.mScreenY * 0.254f));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, Game.mScreenY - Game.mScreenY * 0.391f));
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.8f;
-			bladeDesc.mPos0.@set(0f, (float)Game.mScreenY * 0.088f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.65f, (float)Game.mScreenY * 0.088f);
+			bladeDesc.mPos0.set(0f, Game.mScreenY * 0.088f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.65f, Game.mScreenY * 0.088f);
 			bladeDesc.mRot0 = -1.57079637f;
 			bladeDesc.mRot1 = -1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer2;
@@ -31,8 +31,8 @@ public class Creator_FiveBlades : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.8f;
-			bladeDesc.mPos0.@set(0f, (float)Game.mScreenY * 0.332f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.65f, (float)Game.mScreenY * 0.332f);
+			bladeDesc.mPos0.set(0f, Game.mScreenY * 0.332f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.65f, Game.mScreenY * 0.332f);
 			bladeDesc.mRot0 = -1.57079637f;
 			bladeDesc.mRot1 = -1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer3;
@@ -44,8 +44,8 @@ public class Creator_FiveBlades : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.8f;
-			bladeDesc.mPos0.@set(0f, (float)Game.mScreenY * 0.576f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.65f, (float)Game.mScreenY * 0.576f);
+			bladeDesc.mPos0.set(0f, Game.mScreenY * 0.576f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.65f, Game.mScreenY * 0.576f);
 			bladeDesc.mRot0 = -1.57079637f;
 			bladeDesc.mRot1 = -1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer4;
@@ -57,8 +57,8 @@ public class Creator_FiveBlades : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.8f;
-			bladeDesc.mPos0.@set(0f, (float)Game.mScreenY * 0.82f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.65f, (float)Game.mScreenY * 0.82f);
+			bladeDesc.mPos0.set(0f, Game.mScreenY * 0.82f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.65f, Game.mScreenY * 0.82f);
 			bladeDesc.mRot0 = -1.57079637f;
 			bladeDesc.mRot1 = -1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer5;
@@ -70,8 +70,8 @@ public class Creator_FiveBlades : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 1f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY * 1.016f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY * 1.699f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f, Game.mScreenY * 1.016f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY * 1.699f);
 			bladeDesc.mRot0 = 0f;
 			bladeDesc.mRot1 = 0f;
 			bladeDesc.mLayer = RenderLayer.Layer1;

@@ -34,14 +34,14 @@ public class Creator_LinkedThree : StageCreator
 			101
 		};
 		RouteManager.mRouteManager.loadRuleTableL(3, array);
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f - (float)Game.mScreenX * 0.187f, (float)Game.mScreenY * 0.375f));
-		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f + (float)Game.mScreenX * 0.328f, (float)Game.mScreenY * 0.802f));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - Game.mScreenX * 0.187f, Game.mScreenY * 0.375f));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + Game.mScreenX * 0.328f, Game.mScreenY * 0.802f));
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 1f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY * 1.083f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f, (float)Game.mScreenY * 1.969f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f, Game.mScreenY * 1.083f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY * 1.969f);
 			bladeDesc.mRot0 = 3.14159274f;
 			bladeDesc.mRot1 = 3.14159274f;
 			bladeDesc.mLayer = RenderLayer.Layer1;
@@ -54,8 +54,8 @@ public class Creator_LinkedThree : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 1f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f - (float)Game.mScreenX * 0.922f, (float)Game.mScreenY * 0.417f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f - (float)Game.mScreenX * 0.922f, -(float)Game.mScreenY * 0.104f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f - Game.mScreenX * 0.922f, Game.mScreenY * 0.417f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f - Game.mScreenX * 0.922f, -Game.mScreenY * 0.104f);
 			bladeDesc.mRot0 = -1.57079637f;
 			bladeDesc.mRot1 = -1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer2;
@@ -67,8 +67,8 @@ public class Creator_LinkedThree : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 1f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f + (float)Game.mScreenX * 0.922f, (float)Game.mScreenY * 0.833f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f + (float)Game.mScreenX * 0.922f, (float)Game.mScreenY * 0.312f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f + Game.mScreenX * 0.922f, Game.mScreenY * 0.833f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f + Game.mScreenX * 0.922f, Game.mScreenY * 0.312f);
 			bladeDesc.mRot0 = 1.57079637f;
 			bladeDesc.mRot1 = 1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer3;
@@ -80,8 +80,8 @@ public class Creator_LinkedThree : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 1f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX / 2f - (float)Game.mScreenX * 0.922f, (float)Game.mScreenY * 1.146f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX / 2f - (float)Game.mScreenX * 0.922f, (float)Game.mScreenY * 0.625f);
+			bladeDesc.mPos0.set(Game.mScreenX / 2f - Game.mScreenX * 0.922f, Game.mScreenY * 1.146f);
+			bladeDesc.mPos1.set(Game.mScreenX / 2f - Game.mScreenX * 0.922f, Game.mScreenY * 0.625f);
 			bladeDesc.mRot0 = -1.57079637f;
 			bladeDesc.mRot1 = -1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer4;

@@ -28,17 +28,17 @@ public class Creator_NineB : StageCreator
 			0
 		};
 		RouteManager.mRouteManager.loadRuleTableL(2, array);
-		float num = (float)Game.mScreenX * 0.247f;
+		float num = Game.mScreenX * 0.247f;
 		float num2 = 60f;
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f));
-		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f + num, (float)Game.mScreenY / 2f + num));
-		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f + num));
-		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f - num, (float)Game.mScreenY / 2f + num));
-		new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f + num, (float)Game.mScreenY / 2f - num));
-		new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f, (float)Game.mScreenY / 2f - num));
-		new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f - num, (float)Game.mScreenY / 2f - num));
-		new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f + num, (float)Game.mScreenY / 2f));
-		new FinalButton(18, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + (float)Game.mScreenX / 2f - num, (float)Game.mScreenY / 2f));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f, Game.mScreenY / 2f));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f + num, Game.mScreenY / 2f + num));
+		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f, Game.mScreenY / 2f + num));
+		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f - num, Game.mScreenY / 2f + num));
+		new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f + num, Game.mScreenY / 2f - num));
+		new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f, Game.mScreenY / 2f - num));
+		new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f - num, Game.mScreenY / 2f - num));
+		new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f + num, Game.mScreenY / 2f));
+		new FinalButton(18, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f - num, Game.mScreenY / 2f));
 		BladeDesc bladeDesc = new BladeDesc();
 		int[] array2 = new int[]
 		{
@@ -58,8 +58,8 @@ public class Creator_NineB : StageCreator
 			if (bladeDesc != null)
 			{
 				bladeDesc.mScale = 1f;
-				bladeDesc.mPos0.@set(num2 + (float)Game.mScreenX / 2f + num * (float)(i - 1), (float)Game.mScreenY + (float)Game.mScreenY * 0.098f);
-				bladeDesc.mPos1.@set(num2 + (float)Game.mScreenX / 2f + num * (float)(i - 1), (float)Game.mScreenY + (float)Game.mScreenY * 0.879f);
+				bladeDesc.mPos0.set(num2 + Game.mScreenX / 2f + num * (i - 1), Game.mScreenY + Game.mScreenY * 0.098f);
+				bladeDesc.mPos1.set(num2 + Game.mScreenX / 2f + num * (i - 1), Game.mScreenY + Game.mScreenY * 0.879f);
 				bladeDesc.mRot0 = 0f;
 				bladeDesc.mRot1 = 0f;
 				bladeDesc.mLayer = (RenderLayer)array2[i];
@@ -74,8 +74,8 @@ public class Creator_NineB : StageCreator
 			if (bladeDesc != null)
 			{
 				bladeDesc.mScale = 1f;
-				bladeDesc.mPos0.@set(-(float)Game.mScreenX * 0.391f, (float)Game.mScreenY / 2f + num * (float)(i - 1));
-				bladeDesc.mPos1.@set(-(float)Game.mScreenX * 1.823f, (float)Game.mScreenY / 2f + num * (float)(i - 1));
+				bladeDesc.mPos0.set(-Game.mScreenX * 0.391f, Game.mScreenY / 2f + num * (i - 1));
+				bladeDesc.mPos1.set(-Game.mScreenX * 1.823f, Game.mScreenY / 2f + num * (i - 1));
 				bladeDesc.mRot0 = -1.57079637f;
 				bladeDesc.mRot1 = -1.57079637f;
 				bladeDesc.mLayer = (RenderLayer)array3[i];
@@ -88,8 +88,8 @@ public class Creator_NineB : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 1f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 1.562f, (float)Game.mScreenY * 0.488f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 2.865f, (float)Game.mScreenY * 0.488f);
+			bladeDesc.mPos0.set(Game.mScreenX * 1.562f, Game.mScreenY * 0.488f);
+			bladeDesc.mPos1.set(Game.mScreenX * 2.865f, Game.mScreenY * 0.488f);
 			bladeDesc.mRot0 = -1.57079637f;
 			bladeDesc.mRot1 = -1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer8;

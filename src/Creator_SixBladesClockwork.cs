@@ -100,14 +100,14 @@ public class Creator_SixBladesClockwork : StageCreator
 			0
 		};
 		RouteManager.mRouteManager.loadRuleTableL(14, array);
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f, (float)Game.mScreenY * 0.488f));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, Game.mScreenY * 0.488f));
 		new StageCounter(20, ExecuteLayer.Layer0, RenderLayer.Layer0);
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.963f, -(float)Game.mScreenY * 0.029f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 1.114f, -(float)Game.mScreenY * 0.176f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.963f, -Game.mScreenY * 0.029f);
+			bladeDesc.mPos1.set(Game.mScreenX * 1.114f, -Game.mScreenY * 0.176f);
 			bladeDesc.mRot0 = 2.5132742f;
 			bladeDesc.mRot1 = 2.5132742f;
 			bladeDesc.mLayer = RenderLayer.Layer1;
@@ -119,8 +119,8 @@ public class Creator_SixBladesClockwork : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.033f, -(float)Game.mScreenY * 0.029f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.118f, -(float)Game.mScreenY * 0.176f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.033f, -Game.mScreenY * 0.029f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.118f, -Game.mScreenY * 0.176f);
 			bladeDesc.mRot0 = 3.7699113f;
 			bladeDesc.mRot1 = 3.7699113f;
 			bladeDesc.mLayer = RenderLayer.Layer2;
@@ -133,8 +133,8 @@ public class Creator_SixBladesClockwork : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.033f, (float)Game.mScreenY * 1.016f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.118f, (float)Game.mScreenY * 1.162f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.033f, Game.mScreenY * 1.016f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.118f, Game.mScreenY * 1.162f);
 			bladeDesc.mRot0 = 5.654867f;
 			bladeDesc.mRot1 = 5.654867f;
 			bladeDesc.mLayer = RenderLayer.Layer3;
@@ -146,8 +146,8 @@ public class Creator_SixBladesClockwork : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.963f, (float)Game.mScreenY * 1.016f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 1.114f, (float)Game.mScreenY * 1.162f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.963f, Game.mScreenY * 1.016f);
+			bladeDesc.mPos1.set(Game.mScreenX * 1.114f, Game.mScreenY * 1.162f);
 			bladeDesc.mRot0 = 6.911504f;
 			bladeDesc.mRot1 = 6.911504f;
 			bladeDesc.mLayer = RenderLayer.Layer4;
@@ -159,8 +159,8 @@ public class Creator_SixBladesClockwork : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.5f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 1.081f, (float)Game.mScreenY * 0.488f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 1.302f, (float)Game.mScreenY * 0.488f);
+			bladeDesc.mPos0.set(Game.mScreenX * 1.081f, Game.mScreenY * 0.488f);
+			bladeDesc.mPos1.set(Game.mScreenX * 1.302f, Game.mScreenY * 0.488f);
 			bladeDesc.mRot0 = 1.57079637f;
 			bladeDesc.mRot1 = 1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer5;
@@ -173,8 +173,8 @@ public class Creator_SixBladesClockwork : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.5f;
-			bladeDesc.mPos0.@set(-(float)Game.mScreenX * 0.078f, (float)Game.mScreenY * 0.488f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.299f, (float)Game.mScreenY * 0.488f);
+			bladeDesc.mPos0.set(-Game.mScreenX * 0.078f, Game.mScreenY * 0.488f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.299f, Game.mScreenY * 0.488f);
 			bladeDesc.mRot0 = -1.57079637f;
 			bladeDesc.mRot1 = -1.57079637f;
 			bladeDesc.mLayer = RenderLayer.Layer6;

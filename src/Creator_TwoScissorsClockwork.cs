@@ -34,14 +34,14 @@ public class Creator_TwoScissorsClockwork : StageCreator
 			0
 		};
 		RouteManager.mRouteManager.loadRuleTableL(3, array);
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f, (float)Game.mScreenY * 0.488f));
-		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX * 0.195f, (float)Game.mScreenY * 0.434f));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, Game.mScreenY * 0.488f));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.195f, Game.mScreenY * 0.434f));
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.911f, -(float)Game.mScreenY * 0.049f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 0.911f, -(float)Game.mScreenY * 0.049f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.911f, -Game.mScreenY * 0.049f);
+			bladeDesc.mPos1.set(Game.mScreenX * 0.911f, -Game.mScreenY * 0.049f);
 			bladeDesc.mRot0 = 2.670354f;
 			bladeDesc.mRot1 = 2.984513f;
 			bladeDesc.mLayer = RenderLayer.Layer1;
@@ -53,8 +53,8 @@ public class Creator_TwoScissorsClockwork : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.085f, -(float)Game.mScreenY * 0.049f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 0.085f, -(float)Game.mScreenY * 0.049f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.085f, -Game.mScreenY * 0.049f);
+			bladeDesc.mPos1.set(Game.mScreenX * 0.085f, -Game.mScreenY * 0.049f);
 			bladeDesc.mRot0 = -2.670354f;
 			bladeDesc.mRot1 = -2.984513f;
 			bladeDesc.mLayer = RenderLayer.Layer2;
@@ -68,8 +68,8 @@ public class Creator_TwoScissorsClockwork : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.085f, (float)Game.mScreenY * 1.035f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 0.085f, (float)Game.mScreenY * 1.035f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.085f, Game.mScreenY * 1.035f);
+			bladeDesc.mPos1.set(Game.mScreenX * 0.085f, Game.mScreenY * 1.035f);
 			bladeDesc.mRot0 = 5.811947f;
 			bladeDesc.mRot1 = 6.126106f;
 			bladeDesc.mLayer = RenderLayer.Layer3;
@@ -82,8 +82,8 @@ public class Creator_TwoScissorsClockwork : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.911f, (float)Game.mScreenY * 1.035f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 0.911f, (float)Game.mScreenY * 1.035f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.911f, Game.mScreenY * 1.035f);
+			bladeDesc.mPos1.set(Game.mScreenX * 0.911f, Game.mScreenY * 1.035f);
 			bladeDesc.mRot0 = 0.47123885f;
 			bladeDesc.mRot1 = 0.1570797f;
 			bladeDesc.mLayer = RenderLayer.Layer4;

@@ -64,13 +64,13 @@ public class Creator_TwoScissorsFun : StageCreator
 			0
 		};
 		RouteManager.mRouteManager.loadRuleTableL(8, array);
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF((float)Game.mScreenX / 2f, (float)Game.mScreenY * 0.488f));
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, Game.mScreenY * 0.488f));
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.911f, -(float)Game.mScreenY * 0.049f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 0.911f, -(float)Game.mScreenY * 0.049f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.911f, -Game.mScreenY * 0.049f);
+			bladeDesc.mPos1.set(Game.mScreenX * 0.911f, -Game.mScreenY * 0.049f);
 			bladeDesc.mRot0 = 2.670354f;
 			bladeDesc.mRot1 = 2.984513f;
 			bladeDesc.mLayer = RenderLayer.Layer1;
@@ -83,8 +83,8 @@ public class Creator_TwoScissorsFun : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.085f, -(float)Game.mScreenY * 0.049f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 0.085f, -(float)Game.mScreenY * 0.049f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.085f, -Game.mScreenY * 0.049f);
+			bladeDesc.mPos1.set(Game.mScreenX * 0.085f, -Game.mScreenY * 0.049f);
 			bladeDesc.mRot0 = -2.670354f;
 			bladeDesc.mRot1 = -2.984513f;
 			bladeDesc.mLayer = RenderLayer.Layer2;
@@ -96,8 +96,8 @@ public class Creator_TwoScissorsFun : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.085f, (float)Game.mScreenY * 1.035f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 0.085f, (float)Game.mScreenY * 1.035f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.085f, Game.mScreenY * 1.035f);
+			bladeDesc.mPos1.set(Game.mScreenX * 0.085f, Game.mScreenY * 1.035f);
 			bladeDesc.mRot0 = 5.811947f;
 			bladeDesc.mRot1 = 6.126106f;
 			bladeDesc.mLayer = RenderLayer.Layer3;
@@ -110,8 +110,8 @@ public class Creator_TwoScissorsFun : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.7f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.911f, (float)Game.mScreenY * 1.035f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 0.911f, (float)Game.mScreenY * 1.035f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.911f, Game.mScreenY * 1.035f);
+			bladeDesc.mPos1.set(Game.mScreenX * 0.911f, Game.mScreenY * 1.035f);
 			bladeDesc.mRot0 = 0.47123885f;
 			bladeDesc.mRot1 = 0.1570797f;
 			bladeDesc.mLayer = RenderLayer.Layer4;
@@ -123,8 +123,8 @@ public class Creator_TwoScissorsFun : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.6f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.781f, -(float)Game.mScreenY * 0.039f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 1.042f, -(float)Game.mScreenY * 0.039f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.781f, -Game.mScreenY * 0.039f);
+			bladeDesc.mPos1.set(Game.mScreenX * 1.042f, -Game.mScreenY * 0.039f);
 			bladeDesc.mRot0 = 3.14159274f;
 			bladeDesc.mRot1 = 3.14159274f;
 			bladeDesc.mLayer = RenderLayer.Layer5;
@@ -137,8 +137,8 @@ public class Creator_TwoScissorsFun : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.6f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.195f, -(float)Game.mScreenY * 0.039f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.13f, -(float)Game.mScreenY * 0.039f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.195f, -Game.mScreenY * 0.039f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.13f, -Game.mScreenY * 0.039f);
 			bladeDesc.mRot0 = 3.14159274f;
 			bladeDesc.mRot1 = 3.14159274f;
 			bladeDesc.mLayer = RenderLayer.Layer6;
@@ -151,8 +151,8 @@ public class Creator_TwoScissorsFun : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.6f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.195f, (float)Game.mScreenY * 1.025f);
-			bladeDesc.mPos1.@set(-(float)Game.mScreenX * 0.13f, (float)Game.mScreenY * 1.025f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.195f, Game.mScreenY * 1.025f);
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.13f, Game.mScreenY * 1.025f);
 			bladeDesc.mRot0 = 0f;
 			bladeDesc.mRot1 = 0f;
 			bladeDesc.mLayer = RenderLayer.Layer7;
@@ -165,8 +165,8 @@ public class Creator_TwoScissorsFun : StageCreator
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.6f;
-			bladeDesc.mPos0.@set((float)Game.mScreenX * 0.781f, (float)Game.mScreenY * 1.025f);
-			bladeDesc.mPos1.@set((float)Game.mScreenX * 1.042f, (float)Game.mScreenY * 1.025f);
+			bladeDesc.mPos0.set(Game.mScreenX * 0.781f, Game.mScreenY * 1.025f);
+			bladeDesc.mPos1.set(Game.mScreenX * 1.042f, Game.mScreenY * 1.025f);
 			bladeDesc.mRot0 = 0f;
 			bladeDesc.mRot1 = 0f;
 			bladeDesc.mLayer = RenderLayer.Layer8;

@@ -418,10 +418,10 @@ public class RouteManager
 			mRouteTable[i] = new RouteRow();
 			mRouteTable[i].mIn.mId = (ushort)aTable[j++];
 			mRouteTable[i].mIn.mEvent = (ushort)aTable[j++];
-			mRouteTable[i].mIn.mValue = (float)aTable[j++];
+			mRouteTable[i].mIn.mValue = aTable[j++];
 			mRouteTable[i].mOut.mId = (ushort)aTable[j++];
 			mRouteTable[i].mOut.mEvent = (ushort)aTable[j++];
-			mRouteTable[i].mOut.mValue = (float)aTable[j++];
+			mRouteTable[i].mOut.mValue = aTable[j++];
 			mRouteTable[i].mReceiver = null;
 		}
 	}
@@ -848,7 +848,7 @@ public class Scroller : InputDataCallback
 				{
 					mNeedToFit++;
 					int i = (int)((mBaseX - (mX0 + mX1) / 2) / (mSize.mX + mGapX));
-					mLockX = (float)i * (mSize.mX + mGapX);
+					mLockX = i * (mSize.mX + mGapX);
 					mLockX += (mX0 + mX1) / 2;
 					mLockX -= mSize.mX / 2;
 				}

@@ -35,10 +35,10 @@ public class LevelRect
     {
       mAdler = new Sprite();
       mAdler.loadSprite("adler", 0);
-      mAdler.setRotation((float)0.8f * ((float)0.5f - Game.fRnd()));
+      mAdler.setRotation(0.8f * (0.5f - Game.fRnd()));
       mAdler.setOffsetCenter();
-      mAdlerPos.mX = 104.14f + 16.0f * ((float)0.5f - Game.fRnd());
-      mAdlerPos.mY = 140.22f + 16.0f * ((float)0.5f - Game.fRnd());
+      mAdlerPos.mX = 104.14f + 16.0f * (0.5f - Game.fRnd());
+      mAdlerPos.mY = 140.22f + 16.0f * (0.5f - Game.fRnd());
     }
   }
 

@@ -31,7 +31,7 @@ public class Creator_Ep1P_OpenBits : StageCreator
 				blade_desc.mRot1 = side*0.5f*Mathf.PI;
 				blade_desc.mLayer = RenderLayer.Layer1+i;
 				blade_desc.mMoveBackTime = 0.6f;
-				blade_desc.mLockTime = (float)9999999;
+				blade_desc.mLockTime = 9999999f;
 				
 				BladeGame.mBladeGame.createBlade( 101+i, BladeType.Bit, blade_desc );
 			}

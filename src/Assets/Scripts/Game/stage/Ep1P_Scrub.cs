@@ -51,8 +51,8 @@ public class Creator_Ep1P_Scrub : StageCreator
 			blade_desc.mRot1 = 0.0f;
 			blade_desc.mLayer = RenderLayer.Layer1;
 			blade_desc.mMoveBackTime = 0.8f;
-			blade_desc.mLockTime = (float)9999999;
-			blade_desc.mLocked = (float)9999999;
+			blade_desc.mLockTime = 9999999f;
+			blade_desc.mLocked = 9999999f;
 			blade_desc.mAuto = true;
 			
 			BladeGame.mBladeGame.createBlade( 102, BladeType.Guillotine, blade_desc );

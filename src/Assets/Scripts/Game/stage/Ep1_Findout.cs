@@ -110,7 +110,7 @@ public class Creator_Ep1_FindOut : StageCreator
 			blade_desc.mPos1.set( blade_desc.mPos0.mX + Game.mScreenX*0.143f*Mathf.Sin(blade_desc.mRot0), blade_desc.mPos0.mY + Game.mScreenX*0.143f*Mathf.Cos(blade_desc.mRot0) );
 			blade_desc.mLayer = RenderLayer.Layer4;
 			blade_desc.mMoveBackTime = 0.3f;
-			blade_desc.mLockTime = (float)9999999;
+			blade_desc.mLockTime = 9999999f;
 			
 			BladeGame.mBladeGame.createBlade( 104, BladeType.Bit, blade_desc );
 		}
