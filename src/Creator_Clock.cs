@@ -92,7 +92,7 @@ public override void createStage()
 		l_desc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
 		
 		l_desc.mRot0 = -0.25f;
-		l_desc.mRot1 = -3.1415927f;
+		l_desc.mRot1 = -UnityEngine.Mathf.PI;
 		
 		l_desc.mLayer = RenderLayer.Layer6;
 		l_desc.mMoveBackTime = 0.6f;

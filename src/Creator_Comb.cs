@@ -29,8 +29,8 @@ public override void createStage()
 		l_desc.mPos0.set(Game.mScreenX / 2f - Game.mScreenX * 0.187f, -Game.mScreenY * 0.687f);
 		l_desc.mPos1.set(Game.mScreenX / 2f - Game.mScreenX * 0.187f, -Game.mScreenY * 0.002f);
 		
-		l_desc.mRot0 = 3.1415927f;
-		l_desc.mRot1 = 3.1415927f;
+		l_desc.mRot0 = UnityEngine.Mathf.PI;
+		l_desc.mRot1 = UnityEngine.Mathf.PI;
 		
 		l_desc.mLayer = RenderLayer.Layer2;
 		l_desc.mMoveBackTime = 1.0f;
@@ -50,8 +50,8 @@ public override void createStage()
 		l_desc.mPos0.set(Game.mScreenX / 2f + Game.mScreenX * 0.187f, -Game.mScreenY * 0.687f);
 		l_desc.mPos1.set(Game.mScreenX / 2f + Game.mScreenX * 0.187f, -Game.mScreenY * 0.002f);
 		
-		l_desc.mRot0 = 3.1415927f;
-		l_desc.mRot1 = 3.1415927f;
+		l_desc.mRot0 = UnityEngine.Mathf.PI;
+		l_desc.mRot1 = UnityEngine.Mathf.PI;
 		
 		l_desc.mLayer = RenderLayer.Layer3;
 		l_desc.mMoveBackTime = 1.0f;

@@ -57,7 +57,7 @@ public class Creator_Cross4 : StageCreator
 			bladeDesc.mScale = 0.5f;
 			bladeDesc.mPos0.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
 			bladeDesc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY / 2f);
-			bladeDesc.mRot1 = 3.14159274f;
+			bladeDesc.mRot1 = Mathf.PI;
 			bladeDesc.mRot0 = 4.18879032f;
 			bladeDesc.mLayer = RenderLayer.Layer3;
 			bladeDesc.mMoveBackTime = 0.6f;

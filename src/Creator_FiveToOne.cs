@@ -28,8 +28,8 @@ public override void createStage()
 		l_desc.mPos0.set(Game.mScreenX / 2f, -Game.mScreenY * 0.449f);
 		l_desc.mPos1.set(Game.mScreenX / 2f, -Game.mScreenY * 0.771f);
 		
-		l_desc.mRot0 = 3.1415927f;
-		l_desc.mRot1 = 3.1415927f;
+		l_desc.mRot0 = UnityEngine.Mathf.PI;
+		l_desc.mRot1 = UnityEngine.Mathf.PI;
 		
 		l_desc.mLayer = RenderLayer.Layer1;
 		l_desc.mMoveBackTime = 2f;

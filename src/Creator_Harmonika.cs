@@ -23,8 +23,8 @@ public class Creator_Harmonika : StageCreator
 			{
 				bladeDesc.mScale = 1f;
 				bladeDesc.mPos0.set(-Game.mScreenX * 0.391f - i * num, Game.mScreenY / 2f + Game.mScreenY * 0.098f - i * num2);
-				bladeDesc.mRot0 = 3.14159274f - (35 + i * 2) * 3.14159274f / 80f;
-				bladeDesc.mRot1 = 3.14159274f - (35 + i * 2) * 3.14159274f / 80f;
+				bladeDesc.mRot0 = Mathf.PI - (35 + i * 2) * Mathf.PI / 80f;
+				bladeDesc.mRot1 = Mathf.PI - (35 + i * 2) * Mathf.PI / 80f;
 				bladeDesc.mPos1.set(bladeDesc.mPos0.mX - num3 * Mathf.Sin(bladeDesc.mRot0), bladeDesc.mPos0.mY - num3 * Mathf.Cos(bladeDesc.mRot0));
 				bladeDesc.mLayer = (RenderLayer)(1 + i);
 				bladeDesc.mMoveBackTime = 0.8f;

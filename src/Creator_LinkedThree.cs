@@ -42,8 +42,8 @@ public class Creator_LinkedThree : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0.set(Game.mScreenX / 2f, Game.mScreenY * 1.083f);
 			bladeDesc.mPos1.set(Game.mScreenX / 2f, Game.mScreenY * 1.969f);
-			bladeDesc.mRot0 = 3.14159274f;
-			bladeDesc.mRot1 = 3.14159274f;
+			bladeDesc.mRot0 = Mathf.PI;
+			bladeDesc.mRot1 = Mathf.PI;
 			bladeDesc.mLayer = RenderLayer.Layer1;
 			bladeDesc.mMoveBackTime = 0.9f;
 			bladeDesc.mLockTime = 0.5f;

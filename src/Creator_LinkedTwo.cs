@@ -21,7 +21,7 @@ public class Creator_LinkedTwo : StageCreator {
 			desc.mPos0 	  	= new VectF( Game.mScreenX / 2, Game.mScreenY * 1.458f );
 			desc.mPos1	  	= new VectF( Game.mScreenX / 2, Game.mScreenY * 1.791f );
 			desc.mRot0	  	= (float)System.Math.PI;
-			desc.mRot1	  	= 3.1415927f;
+			desc.mRot1	  	= Mathf.PI;
 			desc.mLayer	  	= RenderLayer.Layer1;
 			desc.mLockTime	= 0.5f;
 			desc.mMoveBackTime 	= 0.9f;

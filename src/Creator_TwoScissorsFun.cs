@@ -125,8 +125,8 @@ public class Creator_TwoScissorsFun : StageCreator
 			bladeDesc.mScale = 0.6f;
 			bladeDesc.mPos0.set(Game.mScreenX * 0.781f, -Game.mScreenY * 0.039f);
 			bladeDesc.mPos1.set(Game.mScreenX * 1.042f, -Game.mScreenY * 0.039f);
-			bladeDesc.mRot0 = 3.14159274f;
-			bladeDesc.mRot1 = 3.14159274f;
+			bladeDesc.mRot0 = Mathf.PI;
+			bladeDesc.mRot1 = Mathf.PI;
 			bladeDesc.mLayer = RenderLayer.Layer5;
 			bladeDesc.mMoveBackTime = 0.7f;
 			bladeDesc.mLockTime = 999999f;
@@ -139,8 +139,8 @@ public class Creator_TwoScissorsFun : StageCreator
 			bladeDesc.mScale = 0.6f;
 			bladeDesc.mPos0.set(Game.mScreenX * 0.195f, -Game.mScreenY * 0.039f);
 			bladeDesc.mPos1.set(-Game.mScreenX * 0.13f, -Game.mScreenY * 0.039f);
-			bladeDesc.mRot0 = 3.14159274f;
-			bladeDesc.mRot1 = 3.14159274f;
+			bladeDesc.mRot0 = Mathf.PI;
+			bladeDesc.mRot1 = Mathf.PI;
 			bladeDesc.mLayer = RenderLayer.Layer6;
 			bladeDesc.mMoveBackTime = 0.7f;
 			bladeDesc.mLockTime = 999999f;

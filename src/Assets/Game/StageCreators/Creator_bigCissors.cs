@@ -57,8 +57,8 @@ public class Creator_BigCissors : StageCreator {
 			bd.mScale = 1f;
 			bd.mPos0.set(Game.mScreenX * 0.104f, -Game.mScreenY * 0.010f);
 			bd.mPos1.set(Game.mScreenX * 0.104f, -Game.mScreenY * 0.537f);
-			bd.mRot0 = 3.1415927f;
-			bd.mRot1 = 3.1415927f;
+			bd.mRot0 = Mathf.PI;
+			bd.mRot1 = Mathf.PI;
 			bd.mLayer = RenderLayer.Layer3;
 			bd.mMoveBackTime = 1.1f;
 			bd.mLockTime = 4f;

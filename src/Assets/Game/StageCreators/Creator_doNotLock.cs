@@ -37,8 +37,8 @@ public class Creator_doNotLock : StageCreator {
 			bd.mScale = 1f;
 			bd.mPos0.set(Game.mScreenX / 2.0f, Game.mScreenY * 1.367f);
 			bd.mPos1.set(Game.mScreenX / 2.0f, Game.mScreenY * 1.953f);
-			bd.mRot0 = 3.1415927f;
-			bd.mRot1 = 3.1415927f;
+			bd.mRot0 = UnityEngine.Mathf.PI;
+			bd.mRot1 = UnityEngine.Mathf.PI;
 			bd.mLayer = RenderLayer.Layer5;
 			bd.mMoveBackTime = 0.5f;
 			bd.mLockTime = 1f;
@@ -64,8 +64,8 @@ public class Creator_doNotLock : StageCreator {
 			bd.mScale = 1f;
 			bd.mPos0.set(Game.mScreenX / 2.0f, Game.mScreenY * 1.367f);
 			bd.mPos1.set(Game.mScreenX / 2.0f, Game.mScreenY * 1.758f);
-			bd.mRot0 = 3.1415927f;
-			bd.mRot1 = 3.1415927f;
+			bd.mRot0 = UnityEngine.Mathf.PI;
+			bd.mRot1 = UnityEngine.Mathf.PI;
 			bd.mLayer = RenderLayer.Layer3;
 			bd.mMoveBackTime = 0.5f;
 			bd.mLockTime = 1f;

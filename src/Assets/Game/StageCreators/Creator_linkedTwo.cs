@@ -34,8 +34,8 @@ public class Creator_linkedTwo : StageCreator {
 			bd.mScale = 1f;
 			bd.mPos0.set(Game.mScreenX / 2.0f, Game.mScreenY * 2.035f);
 			bd.mPos1.set(Game.mScreenX / 2.0f, Game.mScreenY * 1.25f);
-			bd.mRot0 = 3.1415927f;
-			bd.mRot1 = 3.1415927f;
+			bd.mRot0 = Mathf.PI;
+			bd.mRot1 = Mathf.PI;
 			bd.mLayer = RenderLayer.Layer6;
 			bd.mMoveBackTime = 0.5f;
 			bd.mLockTime = 1f;

@@ -84,8 +84,8 @@ public class Creator_tulip : StageCreator {
 			bd.mScale = 1f;
 			bd.mPos0.set(Game.mScreenX / 2.0f, -Game.mScreenY * 1.074f);
 			bd.mPos1.set(Game.mScreenX / 2.0f, -Game.mScreenY * 0.293f);
-			bd.mRot0 = -3.1415927f;
-			bd.mRot1 = -3.1415927f;
+			bd.mRot0 = -Mathf.PI;
+			bd.mRot1 = -Mathf.PI;
 			bd.mLayer = RenderLayer.Layer6;
 			bd.mMoveBackTime = 0.8f;
 			bd.mLockTime = 0.3f;

@@ -39,8 +39,8 @@ public class Creator_What : StageCreator {
 			bd.mScale = 0.8f;
 			bd.mPos0.set(Game.mScreenX / 2.0f, -Game.mScreenY * 0.303f);
 			bd.mPos1.set(Game.mScreenX / 2.0f, -Game.mScreenY * 0.576f);
-			bd.mRot0 = 3.1415927f;
-			bd.mRot1 = 3.1415927f;
+			bd.mRot0 = UnityEngine.Mathf.PI;
+			bd.mRot1 = UnityEngine.Mathf.PI;
 			bd.mLayer = RenderLayer.Layer2;
 			bd.mMoveBackTime = 0.7f;
 			bd.mLockTime = 4f;
