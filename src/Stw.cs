@@ -1021,7 +1021,7 @@ public class Sfx
 	{
 		mGameObject = aGameObject;
 
-		mAudioClip = new UnityEngine.AudioClip[18];
+		mAudioClip = new UnityEngine.AudioClip[(int)SFX.Max];
 		mAudioClip[0] = (UnityEngine.AudioClip)UnityEngine.Resources.Load("sfx/aaaa", typeof(UnityEngine.AudioClip));
 		mAudioClip[1] = (UnityEngine.AudioClip)UnityEngine.Resources.Load("sfx/auuu", typeof(UnityEngine.AudioClip));
 		mAudioClip[2] = (UnityEngine.AudioClip)UnityEngine.Resources.Load("sfx/cheer",typeof(UnityEngine.AudioClip));
@@ -1041,7 +1041,7 @@ public class Sfx
 		mAudioClip[16] = (UnityEngine.AudioClip)UnityEngine.Resources.Load("sfx/spinloop", typeof(UnityEngine.AudioClip));
 		mAudioClip[14] = (UnityEngine.AudioClip)UnityEngine.Resources.Load("sfx/title", typeof(UnityEngine.AudioClip));
 
-		mAudioSource = new UnityEngine.AudioSource[18];
+		mAudioSource = new UnityEngine.AudioSource[(int)SFX.Max];
 
 		for (int i = 0; i < (int)SFX.Max; i++)
 		{

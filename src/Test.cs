@@ -39,7 +39,7 @@ public class Test
 		// trigger route execute
 		ControlData tempData = new ControlData();
 		tempData.mId = 1;
-		tempData.mEvent = 1;
+		tempData.mEvent = (ushort)ControlEvent.STAGEINIT;
 		tempData.mValue = 0.0f;
 		RouteManager.mRouteManager.processEvent(tempData);
 		
