@@ -12,7 +12,7 @@ public class Creator_Cross4 : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]
+		int[] ruleTable = new int[]
 		{
 			1,
 			1,
@@ -45,12 +45,12 @@ public class Creator_Cross4 : StageCreator
 			19,
 			0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(5, array);
-		float num = 240f;
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - num, Game.mScreenY * 0.488f - num));
-		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - num, Game.mScreenY * 0.488f + num));
-		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + num, Game.mScreenY * 0.488f - num));
-		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + num, Game.mScreenY * 0.488f + num));
+		RouteManager.mRouteManager.loadRuleTableL(5, ruleTable);
+		float buttonOffset = 240f;
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - buttonOffset, Game.mScreenY * 0.488f - buttonOffset));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - buttonOffset, Game.mScreenY * 0.488f + buttonOffset));
+		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + buttonOffset, Game.mScreenY * 0.488f - buttonOffset));
+		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + buttonOffset, Game.mScreenY * 0.488f + buttonOffset));
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{

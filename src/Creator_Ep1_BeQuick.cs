@@ -13,11 +13,11 @@ public class Creator_Ep1_BeQuick : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]{
+		int[] ruleTable = new int[]{
 1, 1, 0, 50, 25, 45, 
 50, 4, 0, 105, 27, 0, 11, 9, 0, 105, 27, 1
 		};
-		RouteManager.mRouteManager.loadRuleTableL(3, array);
+		RouteManager.mRouteManager.loadRuleTableL(3, ruleTable);
 		new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
 		new StageTimer(51, ExecuteLayer.Layer0, RenderLayer.Layer0);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.39f)));

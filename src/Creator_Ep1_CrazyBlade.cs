@@ -14,7 +14,7 @@ public class Creator_Ep1_CrazyBlade : StageCreator
 	public override void createStage()
 	{
 		BladeDesc tDesc;
-		int[] array = new int[]{
+		int[] ruleTable = new int[]{
 1, 1, 0, 58, 25, 1, 
 1, 1, 0, 61, 25, 110, 
 1, 1, 0, 62, 25, 120, 
@@ -42,7 +42,7 @@ public class Creator_Ep1_CrazyBlade : StageCreator
 21, 14, 160, 58, 25, 80, 
 21, 14, 160, 21, 3, 0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(38, array);
+		RouteManager.mRouteManager.loadRuleTableL(38, ruleTable);
 		float tOffset = 200.0f;
 		float tMid = 210.0f;
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
@@ -82,7 +82,7 @@ public class Creator_Ep1_CrazyBlade : StageCreator
 		
 		float tListX = 225.0f;
 		float tListY = 270.0f;
-		float tOffsetOffset = 280.0f;
+		float tTravel = 280.0f;
 		tDesc = new BladeDesc();
 		if (tDesc != null)
 		{
@@ -90,8 +90,8 @@ public class Creator_Ep1_CrazyBlade : StageCreator
 			tDesc.mRot0 = -2.5132742f;
 			tDesc.mRot1 = -2.5132742f;
 			tDesc.mPos0.set((-(tListX)), (-(tListY))); 
-			tDesc.mPos1.set(tDesc.mPos0.mX + tOffsetOffset * Mathf.Sin(tDesc.mRot0),
-				tDesc.mPos0.mY + tOffsetOffset * Mathf.Cos(tDesc.mRot0));
+			tDesc.mPos1.set(tDesc.mPos0.mX + tTravel * Mathf.Sin(tDesc.mRot0),
+				tDesc.mPos0.mY + tTravel * Mathf.Cos(tDesc.mRot0));
 			tDesc.mLayer = RenderLayer.Layer1;
 			tDesc.mMoveBackTime = 2.0f;
 			tDesc.mLockTime = 2.0f;
@@ -105,8 +105,8 @@ public class Creator_Ep1_CrazyBlade : StageCreator
 			tDesc.mRot0 = 2.5132742f;
 			tDesc.mRot1 = 2.5132742f;
 			tDesc.mPos0.set((Game.mScreenX + (tListX)), (-(tListY))); 
-			tDesc.mPos1.set(tDesc.mPos0.mX + tOffsetOffset * Mathf.Sin(tDesc.mRot0),
-				tDesc.mPos0.mY + tOffsetOffset * Mathf.Cos(tDesc.mRot0));
+			tDesc.mPos1.set(tDesc.mPos0.mX + tTravel * Mathf.Sin(tDesc.mRot0),
+				tDesc.mPos0.mY + tTravel * Mathf.Cos(tDesc.mRot0));
 			tDesc.mLayer = RenderLayer.Layer2;
 			tDesc.mMoveBackTime = 2.0f;
 			tDesc.mLockTime = 2.0f;
@@ -120,8 +120,8 @@ public class Creator_Ep1_CrazyBlade : StageCreator
 			tDesc.mRot0 = -0.62831855f;
 			tDesc.mRot1 = 1.5132742f;
 			tDesc.mPos0.set((-(tListX)), (Game.mScreenY + (tListY))); 
-			tDesc.mPos1.set(tDesc.mPos0.mX + tOffsetOffset * Mathf.Sin(tDesc.mRot0),
-				tDesc.mPos0.mY + tOffsetOffset * Mathf.Cos(tDesc.mRot0));
+			tDesc.mPos1.set(tDesc.mPos0.mX + tTravel * Mathf.Sin(tDesc.mRot0),
+				tDesc.mPos0.mY + tTravel * Mathf.Cos(tDesc.mRot0));
 			tDesc.mLayer = RenderLayer.Layer3;
 			tDesc.mMoveBackTime = 2.0f;
 			tDesc.mLockTime = 2.0f;
@@ -135,8 +135,8 @@ public class Creator_Ep1_CrazyBlade : StageCreator
 			tDesc.mRot0 = 0.62831855f;
 			tDesc.mRot1 = -1.5132742f;
 			tDesc.mPos0.set((Game.mScreenX + (tListX)), (Game.mScreenY + (tListY))); 
-			tDesc.mPos1.set(tDesc.mPos0.mX + tOffsetOffset * Mathf.Sin(tDesc.mRot0),
-				tDesc.mPos0.mY + tOffsetOffset * Mathf.Cos(tDesc.mRot0));
+			tDesc.mPos1.set(tDesc.mPos0.mX + tTravel * Mathf.Sin(tDesc.mRot0),
+				tDesc.mPos0.mY + tTravel * Mathf.Cos(tDesc.mRot0));
 			tDesc.mLayer = RenderLayer.Layer4;
 			tDesc.mMoveBackTime = 2.0f;
 			tDesc.mLockTime = 2.0f;

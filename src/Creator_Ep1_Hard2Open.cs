@@ -13,7 +13,7 @@ public class Creator_Ep1_Hard2Open : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]{
+		int[] ruleTable = new int[]{
 1, 1, 0, 102, 25, 250, 
 1, 1, 0, 103, 25, -250, 
 1, 1, 0, 104, 25, -250, 
@@ -22,7 +22,7 @@ public class Creator_Ep1_Hard2Open : StageCreator
 1, 1, 0, 107, 23, 106, 
 106, 13, 0, 106, 19, 0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(7, array);
+		RouteManager.mRouteManager.loadRuleTableL(7, ruleTable);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
 		BladeDesc tDesc = new BladeDesc();
 		if (tDesc != null)

@@ -13,11 +13,11 @@ public class Creator_Ep1_Intro : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]{1, 1, 0, 102, 23, 101, 
+		int[] ruleTable = new int[]{1, 1, 0, 102, 23, 101, 
 		1, 1, 0, 103, 19, 0, 
 		101, 17, 0, 103, 18, 0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(3, array);
+		RouteManager.mRouteManager.loadRuleTableL(3, ruleTable);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));
 		BladeDesc tDesc = new BladeDesc();
 		if (tDesc != null)

@@ -14,7 +14,7 @@ public class Creator_Ep1_Propellers: StageCreator
 	public override void createStage()
 	{
 		BladeDesc tDesc;
-		int[] array = new int[]{
+		int[] ruleTable = new int[]{
 1, 1, 0, 103, 26, 964, 
 1, 1, 0, 104, 26, 964, 
 1, 1, 0, 105, 26, 964, 
@@ -24,7 +24,7 @@ public class Creator_Ep1_Propellers: StageCreator
 1, 1, 0, 105, 25, 106, 
 1, 1, 0, 106, 25, 106
 		};
-		RouteManager.mRouteManager.loadRuleTableL(8, array);
+		RouteManager.mRouteManager.loadRuleTableL(8, ruleTable);
 
 		float tOffset = 200.0f;
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, (Game.mScreenY * 0.488f)));

@@ -12,7 +12,7 @@ public class Creator_LinkedThree : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]
+		int[] ruleTable = new int[]
 		{
 			1,
 			1,
@@ -33,7 +33,7 @@ public class Creator_LinkedThree : StageCreator
 			23,
 			101
 		};
-		RouteManager.mRouteManager.loadRuleTableL(3, array);
+		RouteManager.mRouteManager.loadRuleTableL(3, ruleTable);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f - Game.mScreenX * 0.187f, Game.mScreenY * 0.375f));
 		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f + Game.mScreenX * 0.328f, Game.mScreenY * 0.802f));
 		BladeDesc bladeDesc = new BladeDesc();

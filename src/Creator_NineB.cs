@@ -12,7 +12,7 @@ public class Creator_NineB : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]
+		int[] ruleTable = new int[]
 		{
 			1,
 			1,
@@ -27,26 +27,26 @@ public class Creator_NineB : StageCreator
 			19,
 			0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(2, array);
-		float num = Game.mScreenX * 0.247f;
-		float num2 = 60f;
-		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f, Game.mScreenY / 2f));
-		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f + num, Game.mScreenY / 2f + num));
-		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f, Game.mScreenY / 2f + num));
-		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f - num, Game.mScreenY / 2f + num));
-		new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f + num, Game.mScreenY / 2f - num));
-		new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f, Game.mScreenY / 2f - num));
-		new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f - num, Game.mScreenY / 2f - num));
-		new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f + num, Game.mScreenY / 2f));
-		new FinalButton(18, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(num2 + Game.mScreenX / 2f - num, Game.mScreenY / 2f));
+		RouteManager.mRouteManager.loadRuleTableL(2, ruleTable);
+		float gridStep = Game.mScreenX * 0.247f;
+		float shiftX = 60f;
+		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f, Game.mScreenY / 2f));
+		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f + gridStep, Game.mScreenY / 2f + gridStep));
+		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f, Game.mScreenY / 2f + gridStep));
+		new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f - gridStep, Game.mScreenY / 2f + gridStep));
+		new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f + gridStep, Game.mScreenY / 2f - gridStep));
+		new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f, Game.mScreenY / 2f - gridStep));
+		new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f - gridStep, Game.mScreenY / 2f - gridStep));
+		new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f + gridStep, Game.mScreenY / 2f));
+		new FinalButton(18, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(shiftX + Game.mScreenX / 2f - gridStep, Game.mScreenY / 2f));
 		BladeDesc bladeDesc = new BladeDesc();
-		int[] array2 = new int[]
+		int[] columnLayers = new int[]
 		{
 			4,
 			7,
 			5
 		};
-		int[] array3 = new int[]
+		int[] rowLayers = new int[]
 		{
 			2,
 			6,
@@ -58,14 +58,14 @@ public class Creator_NineB : StageCreator
 			if (bladeDesc != null)
 			{
 				bladeDesc.mScale = 1f;
-				bladeDesc.mPos0.set(num2 + Game.mScreenX / 2f + num * (i - 1), Game.mScreenY + Game.mScreenY * 0.098f);
-				bladeDesc.mPos1.set(num2 + Game.mScreenX / 2f + num * (i - 1), Game.mScreenY + Game.mScreenY * 0.879f);
+				bladeDesc.mPos0.set(shiftX + Game.mScreenX / 2f + gridStep * (i - 1), Game.mScreenY + Game.mScreenY * 0.098f);
+				bladeDesc.mPos1.set(shiftX + Game.mScreenX / 2f + gridStep * (i - 1), Game.mScreenY + Game.mScreenY * 0.879f);
 				bladeDesc.mRot0 = 0f;
 				bladeDesc.mRot1 = 0f;
-				bladeDesc.mLayer = (RenderLayer)array2[i];
+				bladeDesc.mLayer = (RenderLayer)columnLayers[i];
 				bladeDesc.mMoveBackTime = 1.1f;
 				bladeDesc.mLockTime = 0.1f;
-				BladeGame.mBladeGame.createBlade(100 + array2[i], BladeType.Sword, bladeDesc);
+				BladeGame.mBladeGame.createBlade(100 + columnLayers[i], BladeType.Sword, bladeDesc);
 			}
 		}
 		for (int i = 0; i < 3; i++)
@@ -74,14 +74,14 @@ public class Creator_NineB : StageCreator
 			if (bladeDesc != null)
 			{
 				bladeDesc.mScale = 1f;
-				bladeDesc.mPos0.set(-Game.mScreenX * 0.391f, Game.mScreenY / 2f + num * (i - 1));
-				bladeDesc.mPos1.set(-Game.mScreenX * 1.823f, Game.mScreenY / 2f + num * (i - 1));
+				bladeDesc.mPos0.set(-Game.mScreenX * 0.391f, Game.mScreenY / 2f + gridStep * (i - 1));
+				bladeDesc.mPos1.set(-Game.mScreenX * 1.823f, Game.mScreenY / 2f + gridStep * (i - 1));
 				bladeDesc.mRot0 = -1.57079637f;
 				bladeDesc.mRot1 = -1.57079637f;
-				bladeDesc.mLayer = (RenderLayer)array3[i];
+				bladeDesc.mLayer = (RenderLayer)rowLayers[i];
 				bladeDesc.mMoveBackTime = 1.4f;
 				bladeDesc.mLockTime = 0.8f;
-				BladeGame.mBladeGame.createBlade(100 + array3[i], BladeType.Sword, bladeDesc);
+				BladeGame.mBladeGame.createBlade(100 + rowLayers[i], BladeType.Sword, bladeDesc);
 			}
 		}
 		bladeDesc = new BladeDesc();

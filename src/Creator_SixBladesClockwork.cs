@@ -12,7 +12,7 @@ public class Creator_SixBladesClockwork : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]
+		int[] ruleTable = new int[]
 		{
 			1,
 			1,
@@ -99,7 +99,7 @@ public class Creator_SixBladesClockwork : StageCreator
 			3,
 			0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(14, array);
+		RouteManager.mRouteManager.loadRuleTableL(14, ruleTable);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, Game.mScreenY * 0.488f));
 		new StageCounter(20, ExecuteLayer.Layer0, RenderLayer.Layer0);
 		BladeDesc bladeDesc = new BladeDesc();

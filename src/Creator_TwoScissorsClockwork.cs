@@ -12,7 +12,7 @@ public class Creator_TwoScissorsClockwork : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]
+		int[] ruleTable = new int[]
 		{
 			101,
 			17,
@@ -33,7 +33,7 @@ public class Creator_TwoScissorsClockwork : StageCreator
 			18,
 			0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(3, array);
+		RouteManager.mRouteManager.loadRuleTableL(3, ruleTable);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, Game.mScreenY * 0.488f));
 		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.195f, Game.mScreenY * 0.434f));
 		BladeDesc bladeDesc = new BladeDesc();

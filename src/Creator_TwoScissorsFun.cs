@@ -12,7 +12,7 @@ public class Creator_TwoScissorsFun : StageCreator
 
 	public override void createStage()
 	{
-		int[] array = new int[]
+		int[] ruleTable = new int[]
 		{
 			101,
 			17,
@@ -63,7 +63,7 @@ public class Creator_TwoScissorsFun : StageCreator
 			19,
 			0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(8, array);
+		RouteManager.mRouteManager.loadRuleTableL(8, ruleTable);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX / 2f, Game.mScreenY * 0.488f));
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)

@@ -7,12 +7,12 @@ public class Creator_What : StageCreator {
 	}
 
 	public override void createStage() {
-		int counterDifLimit = 14;
+		int timerSeconds = 14;
 		int[] spawnRule = new int[] {
-			1, 1, 0, 102, 24, 101, 1, 1, 0, 50, 3, counterDifLimit, 101, 21, 0,
-			50, 3, counterDifLimit, 101, 17, 0, 50, 3, counterDifLimit, 101, 4, 0, 50, 3,
-			counterDifLimit, 101, 13, 0, 50, 3, counterDifLimit, 102, 21, 0,
-			50, 3, counterDifLimit, 50, 4, 0, 102, 24, 0, 50, 4, 0, 103,
+			1, 1, 0, 102, 24, 101, 1, 1, 0, 50, 3, timerSeconds, 101, 21, 0,
+			50, 3, timerSeconds, 101, 17, 0, 50, 3, timerSeconds, 101, 4, 0, 50, 3,
+			timerSeconds, 101, 13, 0, 50, 3, timerSeconds, 102, 21, 0,
+			50, 3, timerSeconds, 50, 4, 0, 102, 24, 0, 50, 4, 0, 103,
 			18, 0
 		};
 

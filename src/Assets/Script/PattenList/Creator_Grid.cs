@@ -15,11 +15,11 @@ public class Creator_Grid : StageCreator
 
     public override void createStage()
     {
-        int[] array = { 1, 1, 0, 104, 23, 102, 1, 1, 0, 105, 23, 102,
+        int[] ruleTable = { 1, 1, 0, 104, 23, 102, 1, 1, 0, 105, 23, 102,
             1, 1, 0, 106, 23, 101};
 
         // 加载规则预置; 
-        RouteManager.mRouteManager.loadRuleTableL(3, array);
+        RouteManager.mRouteManager.loadRuleTableL(3, ruleTable);
 
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY * 0.479f));

@@ -15,7 +15,7 @@ public class Creator_GridB : StageCreator
 
     public override void createStage()
     {
-        int[] array = {
+        int[] ruleTable = {
             1, 1, 0, 104, 23, 102, 1, 1, 0, 105, 23, 102,
             1, 1, 0, 106, 23, 102, 1, 1, 0, 107, 23, 102,
             1, 1, 0, 103, 23, 102, 1, 1, 0, 101, 23, 102
@@ -23,9 +23,9 @@ public class Creator_GridB : StageCreator
         };
 
         // 加载规则预置; 
-        RouteManager.mRouteManager.loadRuleTableL(6, array);
+        RouteManager.mRouteManager.loadRuleTableL(6, ruleTable);
 
-        float markSmellButtonX = Game.mScreenX / 7;
+        float buttonMargin = Game.mScreenX / 7;
 
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
           new VectF(Game.mScreenX / 2, Game.mScreenY / 2 - Game.mScreenY * 0.198f));
@@ -35,24 +35,24 @@ public class Creator_GridB : StageCreator
 
 
         new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(markSmellButtonX, markSmellButtonX));
+            new VectF(buttonMargin, buttonMargin));
 
         new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(markSmellButtonX, Game.mScreenY / 2));
+            new VectF(buttonMargin, Game.mScreenY / 2));
 
         new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(markSmellButtonX, Game.mScreenY - markSmellButtonX));
+            new VectF(buttonMargin, Game.mScreenY - buttonMargin));
 
         new FinalButton(15, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(Game.mScreenX - markSmellButtonX - Game.mScreenX * 0.125f, markSmellButtonX));
+            new VectF(Game.mScreenX - buttonMargin - Game.mScreenX * 0.125f, buttonMargin));
 
         new FinalButton(16, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(Game.mScreenX - markSmellButtonX - Game.mScreenX * 0.031f, Game.mScreenY / 2));
+            new VectF(Game.mScreenX - buttonMargin - Game.mScreenX * 0.031f, Game.mScreenY / 2));
 
         new FinalButton(17, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(Game.mScreenX - markSmellButtonX - Game.mScreenX * 0.062f, Game.mScreenY - markSmellButtonX));
+            new VectF(Game.mScreenX - buttonMargin - Game.mScreenX * 0.062f, Game.mScreenY - buttonMargin));
 
-        float markSmellBladeButtonX = 240.00002f;
+        float pinShift = 240.00002f;
 
 
         BladeDesc bd = new BladeDesc();
@@ -61,12 +61,12 @@ public class Creator_GridB : StageCreator
         {
             bd.mScale = 1.0f;
             bd.mPos0.set(
-                -markSmellBladeButtonX +
+                -pinShift +
                 Game.mScreenX / 2 + Game.mScreenX * 0.156f,
                 Game.mScreenY
                 );
             bd.mPos1.set(
-                markSmellBladeButtonX +
+                pinShift +
                 Game.mScreenX / 2 + Game.mScreenX * 0.156f,
                 Game.mScreenY
                 );
@@ -85,12 +85,12 @@ public class Creator_GridB : StageCreator
         {
             bd.mScale = 1.0f;
             bd.mPos0.set(
-                -markSmellBladeButtonX +
+                -pinShift +
                 Game.mScreenX / 2 - Game.mScreenX * 0.156f,
                 -Game.mScreenY * 0.021f
                 );
             bd.mPos1.set(
-                markSmellBladeButtonX +
+                pinShift +
                 Game.mScreenX / 2 - Game.mScreenX * 0.156f,
                 -Game.mScreenY * 0.021f
                 );
@@ -109,12 +109,12 @@ public class Creator_GridB : StageCreator
         {
             bd.mScale = 1.0f;
             bd.mPos0.set(
-                -markSmellBladeButtonX +
+                -pinShift +
                 Game.mScreenX / 2 - Game.mScreenX * 0.467f,
                 Game.mScreenY
                 );
             bd.mPos1.set(
-                markSmellBladeButtonX +
+                pinShift +
                 Game.mScreenX / 2 - Game.mScreenX * 0.467f,
                 Game.mScreenY
                 );
@@ -133,12 +133,12 @@ public class Creator_GridB : StageCreator
         {
             bd.mScale = 1.0f;
             bd.mPos0.set(
-                -markSmellBladeButtonX +
+                -pinShift +
                 Game.mScreenX / 2 + Game.mScreenX * 0.467f,
                 -Game.mScreenY * 0.021f
                 );
             bd.mPos1.set(
-                markSmellBladeButtonX +
+                pinShift +
                 Game.mScreenX / 2 + Game.mScreenX * 0.467f,
                 -Game.mScreenY * 0.021f
                 );

@@ -13,11 +13,11 @@ public class Creator_Overlap : StageCreator
 
     public override void createStage()
     {
-        int[] array = {
+        int[] ruleTable = {
             101, 21, 0, 106, 18, 0, 106, 13, 0, 106, 19, 0 };
 
         // 加载规则预置; 
-        RouteManager.mRouteManager.loadRuleTableL(2, array);
+        RouteManager.mRouteManager.loadRuleTableL(2, ruleTable);
 
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
                         new VectF(Game.mScreenX / 2, Game.mScreenY * 0.322f));

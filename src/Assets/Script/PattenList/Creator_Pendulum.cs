@@ -14,11 +14,11 @@ public class Creator_Pendulum : StageCreator
 
     public override void createStage()
     {
-        int[] array = {
+        int[] ruleTable = {
             1, 1, 0, 108, 18, 0, 108, 13, 0, 108, 19, 0 };
 
         // 加载规则预置; 
-        RouteManager.mRouteManager.loadRuleTableL(2, array);
+        RouteManager.mRouteManager.loadRuleTableL(2, ruleTable);
 
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY * 0.488f));

@@ -15,11 +15,11 @@ public class Creator_SixFun : StageCreator
 
     public override void createStage()
     {
-        int[] array = { 1, 1, 0, 102, 23, 104, 1, 1, 0, 107, 23, 104,
+        int[] ruleTable = { 1, 1, 0, 102, 23, 104, 1, 1, 0, 107, 23, 104,
             1, 1, 0, 106, 23, 103};
 
         // 加载规则预置; 
-        RouteManager.mRouteManager.loadRuleTableL(3, array);
+        RouteManager.mRouteManager.loadRuleTableL(3, ruleTable);
 
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2 - Game.mScreenX * 0.02f, Game.mScreenY * 0.479f));

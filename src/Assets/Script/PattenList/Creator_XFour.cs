@@ -18,26 +18,26 @@ public class Creator_XFour : StageCreator
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY * 0.479f));
 
-        float mapButtonD = 11.1f * Game.mScreenX / 40;
-        float mapButtonH = 11.1f * Game.mScreenY / 40;
+        float buttonOffsetX = 11.1f * Game.mScreenX / 40;
+        float buttonOffsetY = 11.1f * Game.mScreenY / 40;
 
         new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(Game.mScreenX / 2 - mapButtonD, Game.mScreenY / 2 - mapButtonH));
+            new VectF(Game.mScreenX / 2 - buttonOffsetX, Game.mScreenY / 2 - buttonOffsetY));
 
         new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(Game.mScreenX / 2 - mapButtonD, Game.mScreenY / 2 + mapButtonH));
+            new VectF(Game.mScreenX / 2 - buttonOffsetX, Game.mScreenY / 2 + buttonOffsetY));
 
         new FinalButton(13, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(Game.mScreenX / 2 + mapButtonD, Game.mScreenY / 2 - mapButtonH));
+            new VectF(Game.mScreenX / 2 + buttonOffsetX, Game.mScreenY / 2 - buttonOffsetY));
 
         new FinalButton(14, ExecuteLayer.Layer0, RenderLayer.Layer0,
-            new VectF(Game.mScreenX / 2 + mapButtonD, Game.mScreenY / 2 + mapButtonH));
+            new VectF(Game.mScreenX / 2 + buttonOffsetX, Game.mScreenY / 2 + buttonOffsetY));
 
-        float bladeButtonYMADX = Game.mScreenX * 0.612f;
-        float bladeButtonYMADX2 = Game.mScreenX * 0.703f;
-        float bladeButtonYMADX3 = Game.mScreenX * 1.6f;
-        float bladeButtonYMADX4 = Game.mScreenX * 1.55f;
-        float bladeButtonYMADX5 = Game.mScreenX * 0.586f;
+        float travel = Game.mScreenX * 0.612f;
+        float cornerDistance = Game.mScreenX * 0.703f;
+        float centreDistance = Game.mScreenX * 1.6f;
+        float nearCentreDistance = Game.mScreenX * 1.55f;
+        float shortTravel = Game.mScreenX * 0.586f;
 
         BladeDesc bd = new BladeDesc();
         if (bd != null)
@@ -46,12 +46,12 @@ public class Creator_XFour : StageCreator
             bd.mRot0 = 0.7853982f;
             bd.mRot1 = 0.7853982f;
             bd.mPos0.set(
-                           -(bladeButtonYMADX2 * Mathf.Sin(bd.mRot0)),
-                           -(bladeButtonYMADX2 * Mathf.Cos(bd.mRot0))
+                           -(cornerDistance * Mathf.Sin(bd.mRot0)),
+                           -(cornerDistance * Mathf.Cos(bd.mRot0))
                            );
             bd.mPos1.set(
-                        bd.mPos0.mX - bladeButtonYMADX * Mathf.Sin(bd.mRot0),
-                        bd.mPos0.mY - bladeButtonYMADX * Mathf.Cos(bd.mRot0)
+                        bd.mPos0.mX - travel * Mathf.Sin(bd.mRot0),
+                        bd.mPos0.mY - travel * Mathf.Cos(bd.mRot0)
                         );
             bd.mLayer = RenderLayer.Layer1;
             bd.mMoveBackTime = 0.9f;
@@ -67,12 +67,12 @@ public class Creator_XFour : StageCreator
             bd.mRot0 = 3.926991f;
             bd.mRot1 = 3.926991f;
             bd.mPos0.set(
-                           Game.mScreenX / 2 - bladeButtonYMADX3 * Mathf.Sin(bd.mRot0),
-                           Game.mScreenY / 2 - bladeButtonYMADX3 * Mathf.Cos(bd.mRot0)
+                           Game.mScreenX / 2 - centreDistance * Mathf.Sin(bd.mRot0),
+                           Game.mScreenY / 2 - centreDistance * Mathf.Cos(bd.mRot0)
                            );
             bd.mPos1.set(
-                         bd.mPos0.mX - bladeButtonYMADX * Mathf.Sin(bd.mRot0),
-                         bd.mPos0.mY - bladeButtonYMADX * Mathf.Cos(bd.mRot0)
+                         bd.mPos0.mX - travel * Mathf.Sin(bd.mRot0),
+                         bd.mPos0.mY - travel * Mathf.Cos(bd.mRot0)
                          );
             bd.mLayer = RenderLayer.Layer3;
             bd.mMoveBackTime = 0.9f;
@@ -88,12 +88,12 @@ public class Creator_XFour : StageCreator
             bd.mRot0 = 2.3561945f;
             bd.mRot1 = 2.3561945f;
             bd.mPos0.set(
-                           Game.mScreenX / 2 - bladeButtonYMADX4 * Mathf.Sin(bd.mRot0),
-                           Game.mScreenY / 2 - bladeButtonYMADX4 * Mathf.Cos(bd.mRot0)
+                           Game.mScreenX / 2 - nearCentreDistance * Mathf.Sin(bd.mRot0),
+                           Game.mScreenY / 2 - nearCentreDistance * Mathf.Cos(bd.mRot0)
                            );
             bd.mPos1.set(
-                bd.mPos0.mX - bladeButtonYMADX5 * Mathf.Sin(bd.mRot0),
-                bd.mPos0.mY - bladeButtonYMADX5 * Mathf.Cos(bd.mRot0)
+                bd.mPos0.mX - shortTravel * Mathf.Sin(bd.mRot0),
+                bd.mPos0.mY - shortTravel * Mathf.Cos(bd.mRot0)
                 );
             bd.mLayer = RenderLayer.Layer2;
             bd.mMoveBackTime = 0.9f;
@@ -113,9 +113,9 @@ public class Creator_XFour : StageCreator
                            -Game.mScreenX * 0.767f * Mathf.Cos(bd.mRot0)
                            );
             bd.mPos1.set(
-    bd.mPos0.mX-bladeButtonYMADX5 
+    bd.mPos0.mX-shortTravel 
                            * Mathf.Sin(bd.mRot0),
-                       bd.mPos0.mY -bladeButtonYMADX5 
+                       bd.mPos0.mY -shortTravel 
                            * Mathf.Cos(bd.mRot0)
                        );
 
