@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xunit;
 
-public class NewStagesTests
+public class LastTenStagesTests
 {
     static string drag(float aX0, float aY0, float aX1, float aY1)
     {
@@ -13,7 +13,7 @@ public class NewStagesTests
         return "down 1 " + aX + " " + aY + "\nframes 27\nup 1\nframes 1";
     }
 
-    // How each of the ten stages is cleared, in the host's script lines
+    // How each of the last ten stages (levels 76 to 85) is cleared, in the host's script lines
     static readonly Dictionary<int, string[]> mClears = new Dictionary<int, string[]>
     {
         { 75, new[] { "down 0 24 619.8", "frames 1", "move 0 182 535", "frames 1", "move 0 358 500", "frames 1",
@@ -33,7 +33,7 @@ public class NewStagesTests
     };
 
     [Fact]
-    public void EachOfTheTenStagesStartsFromTheLevelSelectAndCanBeCleared()
+    public void EachOfTheLastTenStagesStartsFromTheLevelSelectAndCanBeCleared()
     {
         foreach (KeyValuePair<int, string[]> tStage in mClears)
         {
