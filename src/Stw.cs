@@ -910,8 +910,7 @@ public class Scroller : InputDataCallback
 
 	VectF getSize()
 	{
-		VectF v = new VectF(mSize);
-		return v;
+		return new VectF(mSize);
 	}
 
 	int getActNdx()

@@ -4,8 +4,7 @@ public class Sprite
 {
     public PosSize getPosRect()
     {
-        PosSize rect = new PosSize(mOX, mOY, mWidth, mHeight );
-        return rect;
+        return new PosSize(mOX, mOY, mWidth, mHeight );
     }
 
     Vector3[] mVertices;

@@ -445,8 +445,7 @@ public class UniFont
 
     uint utf8GetLetter(string aStr, int aNdx)
     {
-        uint tRet = aStr[aNdx];
-        return tRet;
+        return aStr[aNdx];
     }
 
     int utf8SkipLetter(string aStr, int aNdx)
