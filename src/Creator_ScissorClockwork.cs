@@ -55,9 +55,9 @@ public class Creator_ScissorClockwork : StageCreator {
 			desc.mRot0	  	= 0;
 			desc.mRot1	  	= 0;
 			desc.mLayer	  	= RenderLayer.Layer3;
-			desc.mLockTime	= 9.999999E+06f;
+			desc.mLockTime	= 9999999f;
 			desc.mMoveBackTime 	= 0.6f;
-			desc.mLocked = 9.999999E+06f;
+			desc.mLocked = 9999999f;
 
 			BladeGame.mBladeGame.createBlade( 103, BladeType.Guillotine, desc );
 		}

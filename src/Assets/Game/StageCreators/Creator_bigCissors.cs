@@ -30,7 +30,7 @@ public class Creator_BigCissors : StageCreator {
 			bd.mLayer = RenderLayer.Layer6;
 			bd.mMoveBackTime = 2f;
 			bd.mLockTime = 0f;
-			bd.mLocked = 9.999999E+06f;
+			bd.mLocked = 9999999f;
 			bd.mAuto = true;
 			bd.mSilent = true;
 			BladeGame.mBladeGame.createBlade(106, BladeType.Guillotine, bd);
@@ -46,7 +46,7 @@ public class Creator_BigCissors : StageCreator {
 			bd.mLayer = RenderLayer.Layer5;
 			bd.mMoveBackTime = 2f;
 			bd.mLockTime = 0f;
-			bd.mLocked = 9.999999E+06f;
+			bd.mLocked = 9999999f;
 			bd.mAuto = true;
 			bd.mSilent = true;
 			BladeGame.mBladeGame.createBlade(105, BladeType.Guillotine, bd);

@@ -57,7 +57,7 @@ public class Creator_What : StageCreator {
 			bd.mLayer = RenderLayer.Layer3;
 			bd.mMoveBackTime = 0.7f;
 			bd.mLockTime = 4f;
-			bd.mLocked = 9.999999E+06f;
+			bd.mLocked = 9999999f;
 			BladeGame.mBladeGame.createBlade(103, BladeType.Sword, bd);
 		}
 	}
