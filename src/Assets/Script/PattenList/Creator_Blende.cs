@@ -18,7 +18,7 @@ public class Creator_Blende : StageCreator
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0,
             new VectF(Game.mScreenX / 2, Game.mScreenY / 2));
 
-        float markButtonYMAX = Game.mScreenX * 0.846f;
+        float radius = Game.mScreenX * 0.846f;
 
         for (int i = 0; i < 7; i++)
         {
@@ -30,8 +30,8 @@ public class Creator_Blende : StageCreator
                 bd.mRot0 = i * 0.8975979f;
                 bd.mRot1 = i * 0.8975979f - 0.28f;
                 bd.mPos0.set(
-                    Game.mScreenX / 2 + markButtonYMAX * Mathf.Sin(bd.mRot0),
-                    Game.mScreenY / 2 + markButtonYMAX * Mathf.Cos(bd.mRot0)
+                    Game.mScreenX / 2 + radius * Mathf.Sin(bd.mRot0),
+                    Game.mScreenY / 2 + radius * Mathf.Cos(bd.mRot0)
                     );
                 bd.mPos1 = bd.mPos0;
                 bd.mLayer = (RenderLayer)(1 + i);
